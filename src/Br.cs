@@ -1,0 +1,4 @@
+public class Br : Element {
+	public Br() {
+	}
+}

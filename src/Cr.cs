@@ -1,0 +1,4 @@
+public class Cr : Element {
+	public Cr() {
+	}
+}

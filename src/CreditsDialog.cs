@@ -1,0 +1,6 @@
+public class CreditsDialog : EighthContinentDialog
+{
+	public CreditsDialog() : base("Credits", "dialogs/credits", UIConstants.CREDITS_DIALOG_STYLE)
+	{
+	}
+}

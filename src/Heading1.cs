@@ -1,0 +1,4 @@
+public class Heading1 : Paragraph {
+	public Heading1() {
+	}
+}

@@ -1,0 +1,4 @@
+public class Heading2 : Paragraph {
+	public Heading2() {
+	}
+}

@@ -1,0 +1,4 @@
+public class Heading3 : Paragraph {
+	public Heading3() {
+	}
+}

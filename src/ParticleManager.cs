@@ -1,0 +1,8 @@
+/// <summary>
+/// An empty class with only a no-argument constructor and no state.
+/// </summary>
+public class ParticleManager 
+{ 
+    public ParticleManager()
+    {}
+}

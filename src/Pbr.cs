@@ -1,0 +1,4 @@
+public class Pbr : Element {
+	public Pbr() {
+	}
+}
