@@ -42,8 +42,8 @@ public class CircuitTheme : HackTheme
 
     public void Update(float seconds)
     {
-        // Once the state is WIN the countdown freezes, so no further puffs appear after winning.
-        if (parent.GetState() != HackMiniGame.State.WIN)
+        // Once the game is over the countdown freezes, so no further puffs appear after it ends.
+        if (parent.GetState() < HackMiniGame.STATE_GAME_OVER)
         {
             nextSmokeCountdown -= seconds;
             if (nextSmokeCountdown <= 0)

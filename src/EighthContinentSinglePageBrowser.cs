@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Jboy;
 
 public class EighthContinentSinglePageBrowser : TurningSinglePageBrowser
 {
@@ -419,7 +418,7 @@ public class EighthContinentSinglePageBrowser : TurningSinglePageBrowser
 			}
 			else
 			{
-				pagelet = _pageletRegistry.GetEntry(pageletElement.name).pagelet;
+				pagelet = (FContainerPagelet)_pageletRegistry.GetEntry(pageletElement.name).pagelet;
 				pagelet.RemoveFromContainer();
 			}
 

@@ -1,4 +1,3 @@
-using Utils;
 
 public partial class EighthContinentStory : Story
 {

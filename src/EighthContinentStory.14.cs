@@ -6,15 +6,8 @@
 /// number in the target id. The methods share no state, so each page can be built on its own and in
 /// any order.
 /// </summary>
-public class EighthContinentStory : Story
+public partial class EighthContinentStory : Story
 {
-	/// <summary>
-	/// Adds nothing to the base constructor; all pages come from the CreatePage_ methods below.
-	/// </summary>
-	public EighthContinentStory() : base()
-	{
-	}
-
 	/// <summary>
 	/// Entry page of the chain: it carries no number of its own, and its forward link starts the
 	/// count at 1.

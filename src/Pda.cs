@@ -1017,7 +1017,7 @@ public class PdaCombatCardsPageSizedFContainer : SizedFContainer
 		
 		deckContainer.ArrangeCardFan();
 		deckContainer.SelectCard(0);
-		SetSelectedCard(0);
+		SetSelectedCard(deckContainer.selectedCardIndex);
 	}
 	
 	protected void HandleBackButtonSignalRelease(Button button)

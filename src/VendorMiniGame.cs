@@ -288,6 +288,7 @@ public class VendorMiniGame : EighthContinentMiniGamePagelet, FSingleTouchableIn
 	{
 		// Child creation waits until Start so that every config parameter has already set the
 		// lists and _height.
+		_touchRect = new Rect(-160, -_height * 0.5f, 320, _height);
 		CreateAndAddChildren();
 	}
 	

@@ -1,0 +1,20 @@
+/*
+ * Option condition met while the named counter equals the stored value. A counter never added to
+ * reads 0.
+ */
+public class CounterEqualToOptionCondition : OptionCondition
+{
+	protected string _counterName;
+	protected int _value;
+
+	public CounterEqualToOptionCondition(string counterName, int value)
+	{
+		_counterName = counterName;
+		_value = value;
+	}
+
+	public bool IsMet(Bookmark bookmark)
+	{
+		return bookmark.GetCounter(_counterName) == _value;
+	}
+}

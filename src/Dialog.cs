@@ -1,0 +1,4 @@
+// A dialog shown over the book.
+public interface Dialog {
+	float GetAspectRatio();
+}

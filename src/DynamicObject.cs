@@ -1,0 +1,3 @@
+// Marks an object that moves under simulated physics.
+public interface DynamicObject {
+}

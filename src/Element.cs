@@ -1,0 +1,3 @@
+// Base of every element of a parsed browser document (paragraphs, images, breaks, pagelets).
+public abstract class Element {
+}

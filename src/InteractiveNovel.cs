@@ -1,0 +1,3 @@
+// The novel a mini-game belongs to; mini-games accept it but use nothing of it.
+public class InteractiveNovel {
+}

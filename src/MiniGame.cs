@@ -1,0 +1,3 @@
+// Marks a pagelet that is a mini-game.
+public interface MiniGame {
+}

@@ -1,0 +1,17 @@
+/*
+ * 
+ */
+public class PageVisitedOptionCondition : OptionCondition
+{
+	protected string _pageId;
+
+	public PageVisitedOptionCondition(string pageId)
+	{
+		_pageId = pageId;
+	}
+
+	public bool IsMet(Bookmark bookmark)
+	{
+		return bookmark.IsPageVisited(_pageId);
+	}
+}

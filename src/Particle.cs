@@ -1,0 +1,3 @@
+// Marks a particle that a particle manager ages and moves.
+public interface Particle {
+}

@@ -1,0 +1,14 @@
+/*
+ * Stand-in for Unity's UnityEngine.LogType: the kind of a logged message.
+ */
+namespace UnityEngine
+{
+	public enum LogType
+	{
+		Error,
+		Assert,
+		Warning,
+		Log,
+		Exception
+	}
+}

@@ -1,0 +1,94 @@
+/*
+ * Starts the game as the host does, on the stand-ins, with a preferences file of its own, and keeps
+ * what the game and the stand-ins record (pages, sounds, toasts) for the tests to read.
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class TestGame : IDisposable
+{
+	public static readonly string PREFS_PATH = Path.Combine(Path.GetTempPath(), "gamebook-tests-" + Environment.ProcessId + ".txt");
+
+	public Session session;
+	public StringWriter output = new StringWriter();
+	public List<string> records = new List<string>();
+
+	static TestGame()
+	{
+		Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", PREFS_PATH);
+	}
+
+	// A fresh start: no preferences, no bookmarks, a new scene.
+	public TestGame(bool landscape = false, bool keepPreferences = false)
+	{
+		SceneManager.LoadScene(0);
+		if(!keepPreferences)
+		{
+			PlayerPrefs.DeleteAll();
+		}
+		Application.logMessageReceived += Record;
+		session = new Session(output);
+		session.Start(landscape ? 1024 : 768, landscape ? 768 : 1024);
+	}
+
+	public static EighthContinentBehaviour behaviour
+	{
+		get { return EighthContinentBehaviour.INSTANCE; }
+	}
+
+	public static EighthContinentBookmark bookmark
+	{
+		get { return EighthContinentBehaviour.INSTANCE.currentBookmark; }
+	}
+
+	public static string page
+	{
+		get { return EighthContinentBehaviour.INSTANCE.currentBookmark.GetCurrentPageId(); }
+	}
+
+	public void Run(params string[] commands)
+	{
+		foreach(string command in commands)
+		{
+			session.Run(command);
+		}
+	}
+
+	// What the screen shows now, one drawn item a line, as the host's `screen` prints it.
+	public string Screen()
+	{
+		output.GetStringBuilder().Clear();
+		session.Run("screen");
+		return output.ToString();
+	}
+
+	// Starts a new game in slot 1 the way a reader does, up to page 001.
+	public void NewGame()
+	{
+		Run("tap New game", "wait 1", "tap Choose your", "wait 1", "tap 1.", "tap Use selected", "wait 1", "tap Begin your", "wait 1");
+	}
+
+	// Puts a new game's bookmark at the given page, as if the reader had got there.
+	public void StartAt(string pageId)
+	{
+		behaviour.currentBookmark = behaviour.CreateNewBookmark();
+		behaviour.GoToPage(pageId);
+		session.RunFrames(60);
+	}
+
+	protected void Record(string condition, string stackTrace, LogType type)
+	{
+		records.Add(condition);
+	}
+
+	public void Dispose()
+	{
+		Application.logMessageReceived -= Record;
+	}
+}
