@@ -19,7 +19,9 @@ public class TestGame : IDisposable
 	public StringWriter output = new StringWriter();
 	public List<string> records = new List<string>();
 
-	static TestGame()
+	// Before any test runs, so that no test reaches the preferences before they point at this file.
+	[System.Runtime.CompilerServices.ModuleInitializer]
+	internal static void UseOwnPreferencesFile()
 	{
 		Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", PREFS_PATH);
 	}
