@@ -1166,7 +1166,7 @@ public class PdaDiaryPageSizedFContainer : SizedFContainer
 		if (bookmark.IsFlagged("ch_2"))
 			text.Append(((TextAsset)Resources.Load("chapter_summaries/1")).text);
 		else
-			text.Append("<i>No entries found</i>");
+			text.Append("<p><i>No entries found</i></p>");
 		
 		if (bookmark.IsFlagged("ch_3"))
 			text.Append(((TextAsset)Resources.Load("chapter_summaries/2")).text);
