@@ -100,7 +100,9 @@ public class PdaJournalContentsPageSizedFContainer : SizedFContainer
 			Button entryButton = new ChangeColorButton(elementName, UIConstants.PDA_STYLE.color, UIConstants.PDA_STYLE.pressedColor);
 			entryButton.x = entryX;
 			entryButton.y = entryY;
-			entryButton.scale = 60.0f / entryButton.backgroundSprite.element.sourceSize.y;
+			// 60 by 60 whatever the source size, so neighbouring buttons never overlap
+			entryButton.scaleX = 60.0f / entryButton.backgroundSprite.element.sourceSize.x;
+			entryButton.scaleY = 60.0f / entryButton.backgroundSprite.element.sourceSize.y;
 			entryButton.SignalRelease += HandleEntryButtonSignalRelease;
 			entryButtonList.Add(entryButton);
 			AddChild(entryButton);
