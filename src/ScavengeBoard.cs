@@ -486,7 +486,7 @@ public class ScavengeBoard : FContainer, FSingleTouchableInterface {
 			  int count = 1;
 			  
 			  for (int k = i + 1; k < size; ++k) {
-				if (pieces[k,j].GetPieceType() == current.GetPieceType()) {
+				if (!pieces[k,j].IsSpecial() && pieces[k,j].GetPieceType() == current.GetPieceType()) {
 				  ++count;
 				} else {
 				  break;
@@ -505,7 +505,7 @@ public class ScavengeBoard : FContainer, FSingleTouchableInterface {
 			  
 			  count = 1;
 			  for (int k = j + 1; k < size; ++k) {
-				if (pieces[i,k].GetPieceType() == current.GetPieceType()) {
+				if (!pieces[i,k].IsSpecial() && pieces[i,k].GetPieceType() == current.GetPieceType()) {
 				  ++count;
 				} else {
 				  break;
