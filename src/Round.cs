@@ -2,12 +2,13 @@ using System.Collections.Generic;
 
 /*
  * Works out what happens when the attacker's card meets the defender's card, as a list of events:
- * 1. both cards' before-hit effects (attacker's first);
+ * 1. both cards' before-hit effects (attacker's first), which change the cards at once so that the
+ *    hits below meet the changed cards;
  * 2. the attacker's hit: its damage less the defending card's defence, or a block at 0 or less;
  *    then its during-hit effect, and its after-hit effect if the hit drew blood;
  * 3. if the defending card is faster, its counter-hit, worked out the same way.
- * An effect takes place only if its condition holds. Nothing is changed here: FightingMiniGame
- * applies each event when it shows it.
+ * An effect takes place only if its condition holds. FightingMiniGame applies the other events when
+ * it shows them.
  */
 public class Round
 {
@@ -15,8 +16,8 @@ public class Round
 
 	public Round(Card attackingCard, Card defendingCard)
 	{
-		AddEffectEvent(attackingCard.beforeHitEffect, attackingCard, defendingCard);
-		AddEffectEvent(defendingCard.beforeHitEffect, defendingCard, attackingCard);
+		AddBeforeHitEffectEvent(attackingCard, defendingCard);
+		AddBeforeHitEffectEvent(defendingCard, attackingCard);
 
 		AddHitEvents(attackingCard, defendingCard);
 
@@ -56,15 +57,27 @@ public class Round
 		}
 	}
 
-	protected void AddEffectEvent(Effect effect, Card ownCard, Card otherCard)
+	// The card changes now; its event only shows the change.
+	protected void AddBeforeHitEffectEvent(Card ownCard, Card otherCard)
+	{
+		RoundEvent roundEvent = AddEffectEvent(ownCard.beforeHitEffect, ownCard, otherCard);
+		if (roundEvent != null)
+		{
+			roundEvent.cardEffect.result.AlterCard(roundEvent.affectedCard);
+			roundEvent.cardEffect = null;
+			roundEvent.isCardContainerUpdateRequired = true;
+		}
+	}
+
+	protected RoundEvent AddEffectEvent(Effect effect, Card ownCard, Card otherCard)
 	{
 		if (effect == null)
 		{
-			return;
+			return null;
 		}
 		if (effect.condition != null && !effect.condition.IsMet(ownCard, otherCard))
 		{
-			return;
+			return null;
 		}
 
 		Card affectedCard = ownCard;
@@ -80,5 +93,6 @@ public class Round
 		roundEvent.soundEffectResourceId = effect.soundEffectResourceId;
 		roundEvent.message = "'" + ownCard.name + "': " + effect.result.description;
 		_roundEventList.Add(roundEvent);
+		return roundEvent;
 	}
 }

@@ -307,26 +307,30 @@ public class FightTests
 		Participant earwig = Fighter("Earwig");
 		EighthContinentCard attack = CardOf(morgan, 6, 0, Card.SPEED_SLOW);
 		EighthContinentCard defence = CardOf(earwig, 1, 2, Card.SPEED_SLOW);
-		attack.afterHitEffect = EffectOf(new AlterCardProtectionEffectResult(-2, "opponent's"), new AlwaysEffectCondition(), Effect.APPLIES_TO_OPPONENT);
-		defence.beforeHitEffect = EffectOf(new AlterCardSpeedEffectResult(1, "own"), null, Effect.APPLIES_TO_SELF);
+		attack.beforeHitEffect = EffectOf(new AlterCardProtectionEffectResult(-2, "opponent's"), new AlwaysEffectCondition(), Effect.APPLIES_TO_OPPONENT);
 		attack.duringHitEffect = EffectOf(new AlterCardSpeedEffectResult(-1, "opponent's"), new AsFastAsEffectCondition(), Effect.APPLIES_TO_OPPONENT);
+		attack.afterHitEffect = EffectOf(new AlterCardSpeedEffectResult(1, "own"), null, Effect.APPLIES_TO_SELF);
 
-		// The defender's before-hit effect, the hit, the attacker's during-hit and after-hit effects.
+		// The before-hit effect changes the defence at once, so the hit meets it; then the
+		// during-hit and after-hit effects, applied as they are shown.
 		List<RoundEvent> events = new Round(attack, defence).GetRoundEventList();
 		Assert.Equal(4, events.Count);
 		Assert.Same(defence, events[0].affectedCard);
 		Assert.Same(earwig, events[0].affectedParticipant);
-		Assert.Equal(-4, events[1].bodyPointEffect);
+		Assert.True(events[0].isCardContainerUpdateRequired);
+		Assert.Equal(0, defence.protection);
+		Assert.Equal(-6, events[1].bodyPointEffect);
 		Assert.Same(defence, events[2].affectedCard);
 		Assert.Same(attack.duringHitEffect, events[2].cardEffect);
-		Assert.Same(defence, events[3].affectedCard);
+		Assert.Same(attack, events[3].affectedCard);
 		Assert.Same(attack.afterHitEffect, events[3].cardEffect);
-		Assert.Contains("-2 to opponent's Defence", events[3].GetDisplayString());
+		Assert.Contains("-2 to opponent's Defence", events[0].GetDisplayString());
 
 		// A blocked hit brings no after-hit effect, and a slower card fails AsFastAs.
-		defence.protection = 6;
+		defence.protection = 8;
 		defence.speed = Card.SPEED_FAST;
 		events = new Round(attack, defence).GetRoundEventList();
+		Assert.True(events[1].attackBlocked);
 		Assert.DoesNotContain(events, e => e.cardEffect == attack.afterHitEffect || e.cardEffect == attack.duringHitEffect);
 
 		// Results stay within their bounds.
