@@ -62,7 +62,9 @@ public class FrameworkTests
 			Tap(game, "page_arrow_right");
 			Indicators("page_indicator", "page_indicator_current", out current);
 			Assert.Equal(1, current);
-			Assert.True(IsDrawn("page_arrow_left"));
+			// The live arrows lie over the ones printed on the page, which turn with it.
+			Assert.Single(Drawn("page_arrow_left").Select(item => Math.Round(item.position.x)).Distinct());
+			Assert.Single(Drawn("page_arrow_right").Select(item => Math.Round(item.position.x)).Distinct());
 
 			game.Run("drag 300 0 0 0", "wait 1");
 			Indicators("page_indicator", "page_indicator_current", out current);
@@ -72,11 +74,12 @@ public class FrameworkTests
 			Indicators("page_indicator", "page_indicator_current", out current);
 			Assert.Equal(1, current);
 
-			// A dot turns one page towards its own.
-			while(current < pageCount - 1)
+			// A dot turns one page towards its own, the last page here.
+			for(int page = 2; page < pageCount; page++)
 			{
 				Tap(game, "page_indicator");
 				Indicators("page_indicator", "page_indicator_current", out current);
+				Assert.Equal(page, current);
 			}
 			Assert.False(IsDrawn("page_arrow_right"));
 			Assert.Contains("page: stats_and_achievements", game.records);
