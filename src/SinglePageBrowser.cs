@@ -819,6 +819,10 @@ public class SinglePageBrowser : FContainerBrowser
 			_pageIndicatorLayer.AddChild(button);
 		}
 
+		// The arrows stay above the indicators, so a crowded row of indicators never covers them.
+		_pageIndicatorLayer.AddChild(_previousPageButton);
+		_pageIndicatorLayer.AddChild(_nextPageButton);
+
 		UpdatePageIndicators();
 		ShowPageIndicators();
 	}
