@@ -10,61 +10,15 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 public class FightTests
 {
 	const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-	// The first node of the type on stage.
-	static T Find<T>(FNode node) where T : FNode
-	{
-		if(node is T)
-		{
-			return (T)node;
-		}
-		if(node is FContainer)
-		{
-			List<FNode> children = (List<FNode>)typeof(FContainer).GetProperty("childNodes", ANY).GetValue(node);
-			foreach(FNode child in children.ToArray())
-			{
-				T found = Find<T>(child);
-				if(found != null)
-				{
-					return found;
-				}
-			}
-		}
-		return null;
-	}
-
-	static object Field(object target, string name)
-	{
-		return target.GetType().GetField(name, ANY).GetValue(target);
-	}
-
 	static FightingMiniGameState State(FightingMiniGame game)
 	{
 		return (FightingMiniGameState)Field(game, "_state");
-	}
-
-	static void TapAt(TestGame game, Vector2 position)
-	{
-		game.Run("tap " + position.x.ToString(CultureInfo.InvariantCulture) + " " + position.y.ToString(CultureInfo.InvariantCulture));
-	}
-
-	// A tap on the topmost drawn sprite of that element.
-	static void TapSprite(TestGame game, string element)
-	{
-		List<FDrawnItem> items = Futile.stage.GetDrawnItems();
-		for(int i = items.Count - 1; i >= 0; i--)
-		{
-			if(items[i].kind == "sprite" && items[i].text == element)
-			{
-				TapAt(game, items[i].position);
-				return;
-			}
-		}
-		Assert.Fail("no sprite " + element + " on screen");
 	}
 
 	static bool IsReady(Card card)
@@ -78,16 +32,16 @@ public class FightTests
 	{
 		for(int i = 0; i < index; i++)
 		{
-			TapSprite(game, "arrow_right");
+			game.TapSprite("arrow_right");
 		}
 		if(tapCard)
 		{
 			EighthContinentCard card = (EighthContinentCard)fight.fight.player.deck.GetCardList()[index];
-			TapAt(game, card.container.LocalToGlobal(Vector2.zero));
+			game.TapAt(card.container.LocalToGlobal(Vector2.zero));
 		}
 		else
 		{
-			TapSprite(game, "tick");
+			game.TapSprite("tick");
 		}
 	}
 
@@ -125,7 +79,7 @@ public class FightTests
 			}
 			else if(state == FightingMiniGameState.ROUND_OVER)
 			{
-				TapSprite(game, "tick");
+				game.TapSprite("tick");
 			}
 			else if(state == FightingMiniGameState.FIGHT_OVER)
 			{
@@ -201,7 +155,7 @@ public class FightTests
 		using(TestGame game = new TestGame(false, true))
 		{
 			game.Run("tap Extras", "wait 1");
-			TapSprite(game, "page_arrow_right");
+			game.TapSprite("page_arrow_right");
 			game.Run("wait 1", "tap Insane!", "wait 2");
 			Assert.Equal("practice_fight_insane", TestGame.page);
 			FightingMiniGame fight = Find<FightingMiniGame>(Futile.stage);
@@ -217,7 +171,7 @@ public class FightTests
 			Assert.Equal(new List<int> {0, 0, 0, 1}, stats.playedCountList);
 			Assert.Equal(won ? 1 : 0, stats.wonCountList[3]);
 			Assert.Equal(won ? bodyPoints : 0, stats.bestScoreList[3]);
-			TapSprite(game, "page_arrow_right");
+			game.TapSprite("page_arrow_right");
 			game.Run("wait 1");
 			Assert.Contains("Played: 1", game.Screen());
 		}
@@ -406,13 +360,13 @@ public class FightTests
 			int roundsOut = 0;
 			while(!IsReady(resting))
 			{
-				TapSprite(game, "tick");
+				game.TapSprite("tick");
 				WaitFor(game, fight, FightingMiniGameState.PLAYER_CHOOSING_CARD);
 				PlayCard(game, fight, 3, false);
 				Assert.Equal(FightingMiniGameState.PLAYER_CHOOSING_CARD, State(fight));
 				for(int i = 0; i < 3; i++)
 				{
-					TapSprite(game, "arrow_left");
+					game.TapSprite("arrow_left");
 				}
 				PlayCard(game, fight, 0, false);
 				WaitFor(game, fight, FightingMiniGameState.ROUND_OVER);
@@ -559,8 +513,8 @@ public class FightTests
 			game.StartAt("594");
 			DeckSizedFContainer fan = Find<DeckSizedFContainer>(Futile.stage);
 			Assert.Equal(0, fan.selectedCardIndex);
-			TapSprite(game, "arrow_right");
-			TapSprite(game, "arrow_right");
+			game.TapSprite("arrow_right");
+			game.TapSprite("arrow_right");
 			Assert.Equal(2, fan.selectedCardIndex);
 
 			// The card in front is drawn last of the cards.
@@ -573,7 +527,7 @@ public class FightTests
 				}
 			}
 			Assert.Equal("Shin\nBlock", front);
-			TapSprite(game, "arrow_left");
+			game.TapSprite("arrow_left");
 			Assert.Equal(1, fan.selectedCardIndex);
 		}
 	}

@@ -5,23 +5,10 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using Xunit;
+using static TestGame;
 
 public class FrameworkTests
 {
-	// A protected field of the game, read as the program holds it.
-	static object Field(object target, string name)
-	{
-		for(Type type = target.GetType(); type != null; type = type.BaseType)
-		{
-			FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-			if(field != null)
-			{
-				return field.GetValue(target);
-			}
-		}
-		throw new ArgumentException(name);
-	}
-
 	static List<FDrawnItem> Drawn(string text)
 	{
 		return Futile.stage.GetDrawnItems().FindAll(item => item.text == text);
@@ -34,8 +21,8 @@ public class FrameworkTests
 
 	static void Tap(TestGame game, string spriteName)
 	{
-		UnityEngine.Vector2 position = Drawn(spriteName).Last().position;
-		game.Run(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", position.x, position.y), "wait 1");
+		game.TapSprite(spriteName);
+		game.Run("wait 1");
 	}
 
 	// The x of every page indicator along the bottom, and which of them is the current page's.

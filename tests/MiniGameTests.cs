@@ -9,6 +9,7 @@ using System.Globalization;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 public class MiniGameTests
 {
@@ -97,8 +98,8 @@ public class MiniGameTests
 		{
 			game.StartAt("1970");
 			game.Run("tap Start!");
-			ScavengeBoard board = Get<ScavengeBoard>(Find<ScavengeMiniGame>(Futile.stage), "board");
-			ScavengeBoardPiece[,] pieces = Get<ScavengeBoardPiece[,]>(board, "pieces");
+			ScavengeBoard board = (ScavengeBoard)Field(Find<ScavengeMiniGame>(Futile.stage), "board");
+			ScavengeBoardPiece[,] pieces = (ScavengeBoardPiece[,])Field(board, "pieces");
 
 			// Four piece types laid so that no three meet, then a row of three (2..4, 5) of the
 			// second type. The special of that type at (5, 5) ends the row and sits between two
@@ -200,18 +201,18 @@ public class MiniGameTests
 			shop.Start();
 			Futile.stage.AddChild(shop);
 
-			List<Button> buyButtons = Get<List<Button>>(shop, "_buyButtonList");
-			Tap(game, buyButtons[0]);
-			Tap(game, buyButtons[0]);
-			Tap(game, buyButtons[1]);
+			List<Button> buyButtons = (List<Button>)Field(shop, "_buyButtonList");
+			game.Tap(buyButtons[0]);
+			game.Tap(buyButtons[0]);
+			game.Tap(buyButtons[1]);
 			Assert.Equal(3, TestGame.bookmark.GetCash());
 			Assert.Single(deck.GetCardList().FindAll(c => c.id == "go_for_the_gaps"));
 			Assert.Single(deck.GetCardList().FindAll(c => c.id == "dodge"));
 
 			game.Run("tap Sell");
-			List<Button> sellButtons = Get<List<Button>>(shop, "_sellButtonList");
-			Tap(game, sellButtons[0]);
-			Tap(game, sellButtons[0]);
+			List<Button> sellButtons = (List<Button>)Field(shop, "_sellButtonList");
+			game.Tap(sellButtons[0]);
+			game.Tap(sellButtons[0]);
 			Assert.Equal(5, TestGame.bookmark.GetCash());
 			Assert.False(deck.Contains("dodge"));
 		}
@@ -272,8 +273,8 @@ public class MiniGameTests
 			game.StartAt("1970");
 			ScavengeMiniGame scavenge = Find<ScavengeMiniGame>(Futile.stage);
 			// As if the markup read specialPieces=Battery@0;Hack@0;Provisions@30.
-			Get<List<int>>(scavenge, "specialPiecePositionList").InsertRange(0, new int[] {0, 0});
-			Get<List<string>>(scavenge, "specialPieceTypeNameList").InsertRange(0, new string[] {"Battery", "Hack"});
+			((List<int>)Field(scavenge, "specialPiecePositionList")).InsertRange(0, new int[] {0, 0});
+			((List<string>)Field(scavenge, "specialPieceTypeNameList")).InsertRange(0, new string[] {"Battery", "Hack"});
 
 			game.Run("tap Start!");
 			int collected = 0;
@@ -284,12 +285,12 @@ public class MiniGameTests
 				ScavengeBoardPiece winning = FindPiece(pieces, p => p.IsWinning());
 				if(special != null)
 				{
-					Tap(game, special);
+					game.Tap(special);
 					collected++;
 				}
 				else if(winning != null && collected == 2)
 				{
-					Tap(game, winning);
+					game.Tap(winning);
 				}
 				else
 				{
@@ -312,11 +313,11 @@ public class MiniGameTests
 		{
 			game.StartAt("1970");
 			ScavengeMiniGame scavenge = Find<ScavengeMiniGame>(Futile.stage);
-			Get<List<int>>(scavenge, "specialPiecePositionList").Insert(0, 0);
-			Get<List<string>>(scavenge, "specialPieceTypeNameList").Insert(0, "Battery");
+			((List<int>)Field(scavenge, "specialPiecePositionList")).Insert(0, 0);
+			((List<string>)Field(scavenge, "specialPieceTypeNameList")).Insert(0, "Battery");
 
 			game.Run("tap Start!");
-			Tap(game, FindPiece(SettledPieces(game, scavenge), p => p.IsSpecial()));
+			game.Tap(FindPiece(SettledPieces(game, scavenge), p => p.IsSpecial()));
 			for(int i = 0; i < 20 && scavenge.GetState() == ScavengeMiniGame.STATE_GAME_IN_PROGRESS; i++)
 			{
 				game.Run("wait 5");
@@ -354,7 +355,7 @@ public class MiniGameTests
 					ScavengeBoardPiece special = FindPiece(pieces, p => p.IsSpecial());
 					if(special != null)
 					{
-						Tap(game, special);
+						game.Tap(special);
 						break;
 					}
 					MakeMatch(game, pieces);
@@ -439,10 +440,10 @@ public class MiniGameTests
 
 	static void SolveHack(TestGame game, HackMiniGame hack)
 	{
-		ChangeElementButton[,] buttons = Get<ChangeElementButton[,]>(hack, "tileButtons");
-		foreach(HackTile tile in Turns(Get<HackBoard>(hack, "board")))
+		ChangeElementButton[,] buttons = (ChangeElementButton[,])Field(hack, "tileButtons");
+		foreach(HackTile tile in Turns((HackBoard)Field(hack, "board")))
 		{
-			Tap(game, buttons[tile.x, tile.y]);
+			game.Tap(buttons[tile.x, tile.y]);
 		}
 	}
 
@@ -462,12 +463,12 @@ public class MiniGameTests
 	// The board's pieces once they have stopped falling and swapping.
 	static ScavengeBoardPiece[,] SettledPieces(TestGame game, ScavengeMiniGame scavenge)
 	{
-		ScavengeBoard board = Get<ScavengeBoard>(scavenge, "board");
+		ScavengeBoard board = (ScavengeBoard)Field(scavenge, "board");
 		for(int frames = 0; frames < 600 && (!board.IsSettled() || board.IsSwapping()); frames++)
 		{
 			game.session.RunFrames(1);
 		}
-		return Get<ScavengeBoardPiece[,]>(board, "pieces");
+		return (ScavengeBoardPiece[,])Field(board, "pieces");
 	}
 
 	static ScavengeBoardPiece FindPiece(ScavengeBoardPiece[,] pieces, Predicate<ScavengeBoardPiece> match)
@@ -522,8 +523,8 @@ public class MiniGameTests
 		{
 			swap = new int[] {0, 7, 1, 7};
 		}
-		Tap(game, pieces[swap[0], swap[1]]);
-		Tap(game, pieces[swap[2], swap[3]]);
+		game.Tap(pieces[swap[0], swap[1]]);
+		game.Tap(pieces[swap[2], swap[3]]);
 	}
 
 	static void Swap(int[,] types, int i, int j, int k, int l)
@@ -548,44 +549,4 @@ public class MiniGameTests
 		return false;
 	}
 
-	static void Tap(TestGame game, FNode node)
-	{
-		Vector2 position = node.LocalToGlobal(Vector2.zero);
-		game.Run(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", position.x, position.y));
-	}
-
-	// The first node of the type on stage, depth first.
-	static T Find<T>(FNode node) where T : FNode
-	{
-		if(node is T)
-		{
-			return (T)node;
-		}
-		if(node is FContainer)
-		{
-			foreach(FNode child in Get<List<FNode>>(node, "_childNodes"))
-			{
-				T found = Find<T>(child);
-				if(found != null)
-				{
-					return found;
-				}
-			}
-		}
-		return null;
-	}
-
-	// A field the game keeps to itself, such as a pagelet's board.
-	static T Get<T>(object target, string name)
-	{
-		for(Type type = target.GetType(); type != null; type = type.BaseType)
-		{
-			FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if(field != null)
-			{
-				return (T)field.GetValue(target);
-			}
-		}
-		throw new ArgumentException(name);
-	}
 }

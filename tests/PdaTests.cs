@@ -19,10 +19,8 @@ public class PdaTests
 	// Taps the topmost drawn sprite of that element, as a person taps what they see, and lets it settle.
 	static void TapSprite(TestGame game, string elementName)
 	{
-		List<FDrawnItem> items = Futile.stage.GetDrawnItems();
-		FDrawnItem item = items.FindLast(i => i.kind == "sprite" && i.text == elementName);
-		Assert.NotNull(item);
-		game.Run(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", item.position.x, item.position.y), "wait 1");
+		game.TapSprite(elementName);
+		game.Run("wait 1");
 	}
 
 	// A new game at page 045, where the story sets the pda flag, with the PDA switched on.

@@ -28,18 +28,13 @@ public class StartTests
 		return records.FindAll(r => r == record).Count;
 	}
 
-	static void TapAt(TestGame game, Vector2 position)
-	{
-		game.Run(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", position.x, position.y));
-	}
-
 	// Taps the n-th sprite or label of that name drawn by the open dialog (after its notepaper).
 	static void TapInDialog(TestGame game, string text, int index = 0)
 	{
 		List<FDrawnItem> items = Drawn();
 		int start = items.FindLastIndex(item => item.text == "notepaper");
 		items = items.GetRange(start, items.Count - start);
-		TapAt(game, items.FindAll(item => item.text == text)[index].position);
+		game.TapAt(items.FindAll(item => item.text == text)[index].position);
 	}
 
 	// Swipes the settings dialog to its next page, across the strip between its title and its content.
@@ -93,7 +88,7 @@ public class StartTests
 			Assert.Equal(1, Preferences.GetContinueBookmarkSlotIndex());
 
 			// The down arrow under the first initial moves it on to B.
-			TapAt(game, Drawn().Find(item => item.text == "arrow_down").position);
+			game.TapAt(Drawn().Find(item => item.text == "arrow_down").position);
 			game.Run("tap Begin your", "wait 1");
 
 			Assert.Equal("001", TestGame.page);

@@ -9,6 +9,7 @@ using System.Globalization;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 public class StoryTests
 {
@@ -123,7 +124,7 @@ public class StoryTests
 		{
 			while(entry.Key.alignment != entry.Value && hack.GetState() == HackMiniGame.STATE_PLAYING)
 			{
-				Tap((FNode)buttons[entry.Key.x, entry.Key.y]);
+				game.Tap((FNode)buttons[entry.Key.x, entry.Key.y]);
 			}
 		}
 		game.Run("wait 1", "tap Hack successful!", "tap Hack failed!", "wait 1");
@@ -179,7 +180,7 @@ public class StoryTests
 			}
 			if(special != null)
 			{
-				Tap(special);
+				game.Tap(special);
 				continue;
 			}
 			for(int i = 0; i < 64 * 2; i++)
@@ -187,8 +188,8 @@ public class StoryTests
 				int x = i / 2 % 8, y = i / 16, otherX = x + 1 - i % 2, otherY = y + i % 2;
 				if(otherX < 8 && otherY < 8 && MakesRow(pieces, x, y, otherX, otherY))
 				{
-					Tap(pieces[x, y]);
-					Tap(pieces[otherX, otherY]);
+					game.Tap(pieces[x, y]);
+					game.Tap(pieces[otherX, otherY]);
 					break;
 				}
 			}
@@ -233,15 +234,15 @@ public class StoryTests
 				int ready = cards.FindIndex(card => ((EighthContinentCard)card).remainingUses != 0 && ((EighthContinentCard)card).cooldownRemaining == 0);
 				for(int i = 0; i < cards.Count && deck.selectedCardIndex != ready; i++)
 				{
-					TapSprite(deck.selectedCardIndex < ready ? "arrow_right" : "arrow_left");
+					game.TapSprite(deck.selectedCardIndex < ready ? "arrow_right" : "arrow_left");
 				}
-				TapSprite("tick");
+				game.TapSprite("tick");
 			}
 			else if(state == FightingMiniGameState.ROUND_OVER)
 			{
 				// The round's tick grows into the corner for a second.
 				game.Run("wait 1");
-				TapSprite("tick");
+				game.TapSprite("tick");
 			}
 			else
 			{
@@ -267,34 +268,5 @@ public class StoryTests
 		return browser.pageletRegistry.GetEntry("game").pagelet;
 	}
 
-	void Tap(FNode node)
-	{
-		TapAt(node.LocalToGlobal(Vector2.zero));
-	}
 
-	// A tap on the topmost sprite of the element drawn on the screen.
-	void TapSprite(string element)
-	{
-		FDrawnItem item = Futile.stage.GetDrawnItems().FindLast(drawn => drawn.kind == "sprite" && drawn.text == element);
-		Assert.NotNull(item);
-		TapAt(item.position);
-	}
-
-	void TapAt(Vector2 position)
-	{
-		game.Run(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", position.x, position.y));
-	}
-
-	static object Field(object target, string name)
-	{
-		for(Type type = target.GetType(); type != null; type = type.BaseType)
-		{
-			FieldInfo field = type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-			if(field != null)
-			{
-				return field.GetValue(target);
-			}
-		}
-		throw new MissingFieldException(target.GetType().Name, name);
-	}
 }

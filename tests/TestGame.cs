@@ -4,7 +4,9 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -82,6 +84,60 @@ public class TestGame : IDisposable
 		behaviour.currentBookmark = behaviour.CreateNewBookmark();
 		behaviour.GoToPage(pageId);
 		session.RunFrames(60);
+	}
+
+	public void TapAt(Vector2 position)
+	{
+		Run(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", position.x, position.y));
+	}
+
+	// A tap on the centre of a node, as a person taps what they see there.
+	public void Tap(FNode node)
+	{
+		TapAt(node.LocalToGlobal(Vector2.zero));
+	}
+
+	// A tap on the topmost drawn sprite of that element.
+	public void TapSprite(string element)
+	{
+		FDrawnItem item = Futile.stage.GetDrawnItems().FindLast(drawn => drawn.kind == "sprite" && drawn.text == element);
+		Assert.True(item != null, "no sprite " + element + " on screen");
+		TapAt(item.position);
+	}
+
+	// A field the game keeps to itself, such as a pagelet's board, read as the program holds it.
+	public static object Field(object target, string name)
+	{
+		for(Type type = target.GetType(); type != null; type = type.BaseType)
+		{
+			FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			if(field != null)
+			{
+				return field.GetValue(target);
+			}
+		}
+		throw new MissingFieldException(target.GetType().Name, name);
+	}
+
+	// The first node of the type at or under the node, depth first in draw order.
+	public static T Find<T>(FNode node) where T : FNode
+	{
+		if(node is T)
+		{
+			return (T)node;
+		}
+		if(node is FContainer)
+		{
+			foreach(FNode child in ((List<FNode>)Field(node, "_childNodes")).ToArray())
+			{
+				T found = Find<T>(child);
+				if(found != null)
+				{
+					return found;
+				}
+			}
+		}
+		return null;
 	}
 
 	protected void Record(string condition, string stackTrace, LogType type)
