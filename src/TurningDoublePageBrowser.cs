@@ -141,6 +141,7 @@ public class TurningDoublePageBrowser : DoublePageBrowser {
 		base.ClearLayout();
 		_turningLeftPageLayer.RemoveAllChildren();
 		_turningRightPageLayer.RemoveAllChildren();
+		_maximizedPageletLayer.RemoveAllChildren();
 	}
 
 	// sets the specified page to the current page
@@ -251,6 +252,11 @@ public class TurningDoublePageBrowser : DoublePageBrowser {
 	}
 
 	protected void TurningNextPageStageOneComplete(AbstractGoTween tween) {
+		// A page laid out during the turn has emptied the turning layer and replaced the pages it indexes.
+		if (_turningRightPageLayer.GetChildCount() == 0) {
+			turningPageInProgress = false;
+			return;
+		}
 		_pageContainerList[_currentPageIndex + 1].RemoveFromContainer();
 		_turningPageShadowSprite.RemoveFromContainer();
 		_turningLeftPageLayer.x = 0;
@@ -264,6 +270,10 @@ public class TurningDoublePageBrowser : DoublePageBrowser {
 	}
 
 	protected void TurningNextPageStageTwoComplete(AbstractGoTween tween) {
+		if (_turningLeftPageLayer.GetChildCount() == 0) {
+			turningPageInProgress = false;
+			return;
+		}
 		_turningBackgroundLeftContainer.RemoveFromContainer();
 		_turningPageShadowSprite.RemoveFromContainer();
 		DisplayPage(_currentPageIndex + 2);
@@ -271,6 +281,10 @@ public class TurningDoublePageBrowser : DoublePageBrowser {
 	}
 	
 	protected void TurningPreviousPageStageOneComplete(AbstractGoTween tween) {
+		if (_turningLeftPageLayer.GetChildCount() == 0) {
+			turningPageInProgress = false;
+			return;
+		}
 		_pageContainerList[_currentPageIndex].RemoveFromContainer();
 		_turningPageShineSprite.RemoveFromContainer();
 		_turningRightPageLayer.x = 0;
@@ -287,6 +301,10 @@ public class TurningDoublePageBrowser : DoublePageBrowser {
 	}
 
 	protected void TurningPreviousPageStageTwoComplete(AbstractGoTween tween) {
+		if (_turningRightPageLayer.GetChildCount() == 0) {
+			turningPageInProgress = false;
+			return;
+		}
 		_turningBackgroundRightContainer.RemoveFromContainer();
 		_turningPageShineSprite.RemoveFromContainer();
 		DisplayPage(_currentPageIndex - 2);

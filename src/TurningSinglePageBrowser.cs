@@ -205,6 +205,11 @@ public class TurningSinglePageBrowser : SinglePageBrowser {
 	}
 	
 	protected void TurningNextPageComplete(AbstractGoTween tween) {
+		// A page laid out during the turn has emptied the turning layer and replaced the pages it indexes.
+		if (_turningPageLayer.GetChildCount() == 0) {
+			turningPageInProgress = false;
+			return;
+		}
 		if (_turningBackgroundContainer != null) {
 			_turningBackgroundContainer.RemoveFromContainer();
 		}
@@ -214,6 +219,10 @@ public class TurningSinglePageBrowser : SinglePageBrowser {
 	}
 
 	protected void TurningPreviousPageComplete(AbstractGoTween tween) {
+		if (_turningPageLayer.GetChildCount() == 0) {
+			turningPageInProgress = false;
+			return;
+		}
 		if (_turningBackgroundContainer != null) {
 			_turningBackgroundContainer.RemoveFromContainer();
 		}
