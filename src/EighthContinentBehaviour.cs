@@ -56,7 +56,6 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 		ApplyPreferences();
 
 		story = new EighthContinentStory();
-		currentBookmark = Preferences.LoadTitleBookmark();
 
 		browserLayer = new FContainer();
 		Futile.stage.AddChild(browserLayer);
@@ -163,7 +162,6 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 		optionsButton.scale = width / optionsButton.backgroundSprite.element.sourceSize.x;
 		optionsButton.AddLabel(style.fontNameBoldItalic, "Options", style.textColor);
 		// The label scales with the button; it is kept within the button's width.
-		optionsButton.label.scale = 1.0f;
 		optionsButton.label.scale = Mathf.Min(style.defaultLabelScale, optionsButton.backgroundSprite.element.sourceSize.x * 0.8f / optionsButton.label.GetPointWidth());
 
 		float height = optionsButton.backgroundSprite.element.sourceSize.y * optionsButton.scale;
@@ -470,7 +468,6 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 
 		FLabel label = new FLabel(UIConstants.STYLE.fontNameBoldItalic, message);
 		label.color = UIConstants.STYLE.textColor;
-		label.scale = 1.0f;
 		label.scale = Mathf.Min(0.5f, UIConstants.GAME_WIDTH * 0.8f / label.GetPointWidth());
 
 		FSprite backgroundSprite = new FSprite("notepaper");

@@ -17,11 +17,9 @@ public class HackBoard {
 	// By difficulty, how many tiles off the route become crossovers, which never turn.
 	protected static int[] DECOY_CROSSOVER_COUNTS = new int[]{1, 2, 3, 4};
 
-	protected HackMiniGame parent;
 	protected HackTile[,] tiles = new HackTile[SIZE, SIZE];
 
 	public HackBoard (HackMiniGame parent) {
-		this.parent = parent;
 		for (int x = 0; x < SIZE; x++) {
 			for (int y = 0; y < SIZE; y++) {
 				tiles[x, y] = new HackTile();

@@ -1,5 +1,5 @@
 /*
- * 
+ * Option condition that is met while the reader has not yet visited the page with the stored id.
  */
 public class PageNotVisitedOptionCondition : OptionCondition
 {

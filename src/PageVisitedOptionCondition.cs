@@ -1,5 +1,5 @@
 /*
- * 
+ * Option condition that is met once the reader has visited the page with the stored id.
  */
 public class PageVisitedOptionCondition : OptionCondition
 {

@@ -966,8 +966,8 @@ public class PdaCombatCardsPageSizedFContainer : SizedFContainer
 	/// <summary>
 	/// The header, title, icon and back button are added first, then the deck fan. Card containers
 	/// are created before ArrangeCardFan lays them out. SelectCard(0) already reports to
-	/// SetSelectedCard through PdaDeckSizedFContainer, and the explicit SetSelectedCard(0)
-	/// afterwards rebuilds the same labels.
+	/// SetSelectedCard through PdaDeckSizedFContainer, and the explicit SetSelectedCard afterwards
+	/// rebuilds the same labels (an empty deck has no selected card, and draws none).
 	/// </summary>
 	protected void CreateAndAddChildren()
 	{

@@ -129,8 +129,7 @@ public class PdaJournalPageSizedFContainer : SizedFContainer
 			text = "<p><i>This entry is encrypted.</i></p>";
 		}
 		
-		browser.SetContent(text, false);
-		browser.UpdateLayout();
+		browser.SetContent(text, true);
 		
 		entryLabel.text = "Entry " + (_currentEntryIndex + 1) + " of " + entryCount;
 		previousButton.isVisible = (_currentEntryIndex > 0);

@@ -1,4 +1,4 @@
-// The single-page browser that shows the chapter summaries in the PDA diary.
+// The single-page browser of the PDA: the diary's chapter summaries, journal entries and item info.
 public class PdaSinglePageBrowser : SinglePageBrowser
 {
 	public PdaSinglePageBrowser(Style style) : base(style)

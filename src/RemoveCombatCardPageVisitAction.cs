@@ -13,9 +13,6 @@ public class RemoveCombatCardPageVisitAction : PageVisitAction
 
 	public void Apply(EighthContinentBookmark bookmark)
 	{
-		if(bookmark.deck.Contains(_cardId))
-		{
-			bookmark.deck.Remove(_cardId);
-		}
+		bookmark.deck.Remove(_cardId);
 	}
 }

@@ -15,11 +15,6 @@ public abstract class Story
 		_startPageId = pageId;
 	}
 
-	public string GetStartPageId()
-	{
-		return _startPageId;
-	}
-
 	/// <summary>
 	/// Builds a fresh page for the id on every call; it must never return null.
 	/// </summary>

@@ -19,7 +19,6 @@ namespace UnityEngine
 		static public void RunFrame(float deltaTime)
 		{
 			Time.deltaTime = deltaTime;
-			Time.time += deltaTime;
 
 			// Behaviours added by a Start also start before this frame's updates.
 			while(_notStarted.Count > 0) {

@@ -6,6 +6,5 @@ namespace UnityEngine
 	static public class Time
 	{
 		static public float deltaTime { get; internal set; }
-		static public float time { get; internal set; }
 	}
 }
