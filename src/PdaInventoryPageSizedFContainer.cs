@@ -19,8 +19,7 @@ public class PdaInventoryPageSizedFContainer : SizedFContainer
 	protected Pda _parent;
 	protected EighthContinentBookmark _bookmark;
 	
-	// The held items in display order, and the index of the list page being shown
-	protected List<InventoryItem> _itemList;
+	// The index of the list page being shown
 	protected int _listPageIndex;
 	
 	// The item each Use and Info button on the shown list page stands for
@@ -45,7 +44,6 @@ public class PdaInventoryPageSizedFContainer : SizedFContainer
 	{
 		_parent = parent;
 		_bookmark = bookmark;
-		_itemList = new List<InventoryItem>();
 		_buttonItemDictionary = new Dictionary<Button, InventoryItem>();
 		CreateAndAddChildren();
 	}
@@ -98,38 +96,24 @@ public class PdaInventoryPageSizedFContainer : SizedFContainer
 		infoBrowser.y = -20.0f;
 		infoBrowser.SetSize(320.0f, 340.0f, 0.025f, 0.025f, 0.025f, 0.1f);
 		
-		UpdateItemList();
 		ShowListPage();
 	}
 	
 	/// <summary>
-	/// Reads the held items from the bookmark's inventory, in the order its slots hold them.
-	/// </summary>
-	protected void UpdateItemList()
-	{
-		_itemList.Clear();
-		List<InventorySlot> slotList = _bookmark.GetInventory().GetSlotList();
-		for (int i = 0; i < slotList.Count; i++)
-		{
-			_itemList.Add(slotList[i].item);
-		}
-		
-		// Stay on the last list page that still has items, for example after using up the only
-		// item on the last page
-		int lastListPageIndex = Math.Max(0, (_itemList.Count - 1) / ITEMS_PER_PAGE);
-		_listPageIndex = Math.Min(_listPageIndex, lastListPageIndex);
-	}
-	
-	/// <summary>
-	/// Rebuilds the rows of the current list page, and the arrows and page label when the items
-	/// need more than one list page.
+	/// Rebuilds the rows of the current list page from the inventory's slots, in their order, and
+	/// the arrows and page label when the items need more than one list page.
 	/// </summary>
 	protected void ShowListPage()
 	{
 		itemsContainer.RemoveAllChildren();
 		_buttonItemDictionary.Clear();
 		
-		if (_itemList.Count == 0)
+		List<InventorySlot> slotList = _bookmark.GetInventory().GetSlotList();
+		// Stay on the last list page that still has items, for example after using up the only
+		// item on the last page
+		_listPageIndex = Math.Min(_listPageIndex, Math.Max(0, (slotList.Count - 1) / ITEMS_PER_PAGE));
+		
+		if (slotList.Count == 0)
 		{
 			FLabel emptyLabel = new FLabel(UIConstants.PDA_STYLE.fontNameBold, "No items");
 			emptyLabel.color = UIConstants.PDA_STYLE.textDisabledColor;
@@ -139,12 +123,11 @@ public class PdaInventoryPageSizedFContainer : SizedFContainer
 			return;
 		}
 		
-		Inventory inventory = _bookmark.GetInventory();
 		float rowY = 170.0f - ROW_HEIGHT * 0.5f;
 		
-		for (int i = _listPageIndex * ITEMS_PER_PAGE; i < _itemList.Count && i < (_listPageIndex + 1) * ITEMS_PER_PAGE; i++)
+		for (int i = _listPageIndex * ITEMS_PER_PAGE; i < slotList.Count && i < (_listPageIndex + 1) * ITEMS_PER_PAGE; i++)
 		{
-			InventoryItem item = _itemList[i];
+			InventoryItem item = slotList[i].item;
 			
 			FSprite iconSprite = new FSprite(item.iconReference);
 			// The smaller ratio fits the icon inside a 30 by 30 box without distorting it
@@ -163,7 +146,7 @@ public class PdaInventoryPageSizedFContainer : SizedFContainer
 			
 			if (item.isStackable)
 			{
-				FLabel countLabel = new FLabel(UIConstants.PDA_STYLE.fontNameBold, "x" + inventory.GetItemCount(item.id));
+				FLabel countLabel = new FLabel(UIConstants.PDA_STYLE.fontNameBold, "x" + slotList[i].itemCount);
 				countLabel.anchorX = 1.0f;
 				countLabel.x = 155.0f;
 				countLabel.y = rowY + 25.0f;
@@ -199,7 +182,7 @@ public class PdaInventoryPageSizedFContainer : SizedFContainer
 			rowY -= ROW_HEIGHT;
 		}
 		
-		int listPageCount = (_itemList.Count + ITEMS_PER_PAGE - 1) / ITEMS_PER_PAGE;
+		int listPageCount = (slotList.Count + ITEMS_PER_PAGE - 1) / ITEMS_PER_PAGE;
 		if (listPageCount > 1)
 		{
 			FLabel listPageLabel = new FLabel(UIConstants.PDA_STYLE.fontNameBold, (_listPageIndex + 1) + "/" + listPageCount);
@@ -261,15 +244,10 @@ public class PdaInventoryPageSizedFContainer : SizedFContainer
 	{
 		InventoryItem item = _buttonItemDictionary[button];
 		
-		int bodyPoints = _bookmark.GetCurrentBodyPoints() + item.bodyPointEffect;
-		_bookmark.SetCurrentBodyPoints(Math.Max(0, Math.Min(_bookmark.GetMaxBodyPoints(), bodyPoints)));
-		
-		int mindPoints = _bookmark.GetCurrentMindPoints() + item.mindPointEffect;
-		_bookmark.SetCurrentMindPoints(Math.Max(0, Math.Min(_bookmark.GetMaxMindPoints(), mindPoints)));
-		
+		new AlterBodyPageVisitAction(item.bodyPointEffect).Apply(_bookmark);
+		new AlterMindPageVisitAction(item.mindPointEffect).Apply(_bookmark);
 		_bookmark.GetInventory().RemoveItem(item.id);
 		
-		UpdateItemList();
 		ShowListPage();
 	}
 	
