@@ -17,31 +17,18 @@ public class ThinkingFightAI : FightAI
 
 	public Card SelectAttackingCard(Participant self, Participant other)
 	{
-		List<Card> readyCardList = GetReadyCardList(self);
-		if (readyCardList.Count == 0)
-		{
-			return self.deck.GetCardList()[0];
-		}
-		if (UnityEngine.Random.Range(0, 100) >= _intelligence)
-		{
-			return readyCardList[UnityEngine.Random.Range(0, readyCardList.Count)];
-		}
-
-		Card bestCard = readyCardList[0];
-		int bestScore = GetAttackScore(bestCard);
-		for (int i = 1; i < readyCardList.Count; i++)
-		{
-			int score = GetAttackScore(readyCardList[i]);
-			if (score > bestScore)
-			{
-				bestCard = readyCardList[i];
-				bestScore = score;
-			}
-		}
-		return bestCard;
+		return SelectCard(self, null);
 	}
 
 	public Card SelectDefendingCard(Participant self, Participant other, Card attackingCard)
+	{
+		return SelectCard(self, attackingCard);
+	}
+
+	/// <summary>
+	/// With no attacking card the card attacks; otherwise it defends against that card.
+	/// </summary>
+	protected Card SelectCard(Participant self, Card attackingCard)
 	{
 		List<Card> readyCardList = GetReadyCardList(self);
 		if (readyCardList.Count == 0)
@@ -53,12 +40,12 @@ public class ThinkingFightAI : FightAI
 			return readyCardList[UnityEngine.Random.Range(0, readyCardList.Count)];
 		}
 
-		Card bestCard = readyCardList[0];
-		int bestScore = GetDefenceScore(bestCard, attackingCard);
-		for (int i = 1; i < readyCardList.Count; i++)
+		Card bestCard = null;
+		int bestScore = 0;
+		for (int i = 0; i < readyCardList.Count; i++)
 		{
-			int score = GetDefenceScore(readyCardList[i], attackingCard);
-			if (score > bestScore)
+			int score = attackingCard == null ? GetAttackScore(readyCardList[i]) : GetDefenceScore(readyCardList[i], attackingCard);
+			if (bestCard == null || score > bestScore)
 			{
 				bestCard = readyCardList[i];
 				bestScore = score;
