@@ -78,8 +78,6 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 		CreateBrowser();
 		CreateOptionsButton();
 
-		Application.quitting += HandleApplicationQuitting;
-
 		GoToPage("title");
 	}
 
@@ -91,16 +89,6 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 		AshManager.INSTANCE.Update(seconds);
 		RainManager.INSTANCE.Update(seconds);
 		SparkManager.INSTANCE.Update(seconds);
-	}
-
-	protected void OnDestroy()
-	{
-		Application.quitting -= HandleApplicationQuitting;
-	}
-
-	protected void HandleApplicationQuitting()
-	{
-		Preferences.Commit();
 	}
 
 	protected void ApplyPreferences()

@@ -1,7 +1,7 @@
 /*
  * Stand-in only (not Futile API): one sprite or label as FStage.GetDrawnItems reports it. kind is
  * "sprite" or "label"; text is the label's text or the sprite's element name; position is the global
- * centre; width and height are global, scaled sizes.
+ * centre.
  */
 using UnityEngine;
 
@@ -10,6 +10,4 @@ public class FDrawnItem
 	public string kind;
 	public string text;
 	public Vector2 position;
-	public float width;
-	public float height;
 }

@@ -104,8 +104,6 @@ public class FStage : FContainer
 		item.kind = kind;
 		item.text = text;
 		item.position = position;
-		item.width = width * Math.Abs(globalScale.x);
-		item.height = height * Math.Abs(globalScale.y);
 		items.Add(item);
 	}
 }
