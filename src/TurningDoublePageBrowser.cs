@@ -142,6 +142,12 @@ public class TurningDoublePageBrowser : DoublePageBrowser {
 		_turningLeftPageLayer.RemoveAllChildren();
 		_turningRightPageLayer.RemoveAllChildren();
 		_maximizedPageletLayer.RemoveAllChildren();
+		// A new layout ends a turn under way, whose tweens would go on to work on pages that are gone.
+		Go.killAllTweensWithTarget(_turningLeftPageLayer);
+		Go.killAllTweensWithTarget(_turningRightPageLayer);
+		Go.killAllTweensWithTarget(_turningPageShineSprite);
+		Go.killAllTweensWithTarget(_turningPageShadowSprite);
+		turningPageInProgress = false;
 	}
 
 	// sets the specified page to the current page
@@ -252,11 +258,6 @@ public class TurningDoublePageBrowser : DoublePageBrowser {
 	}
 
 	protected void TurningNextPageStageOneComplete(AbstractGoTween tween) {
-		// A page laid out during the turn has emptied the turning layer and replaced the pages it indexes.
-		if (_turningRightPageLayer.GetChildCount() == 0) {
-			turningPageInProgress = false;
-			return;
-		}
 		_pageContainerList[_currentPageIndex + 1].RemoveFromContainer();
 		_turningPageShadowSprite.RemoveFromContainer();
 		_turningLeftPageLayer.x = 0;
@@ -270,10 +271,6 @@ public class TurningDoublePageBrowser : DoublePageBrowser {
 	}
 
 	protected void TurningNextPageStageTwoComplete(AbstractGoTween tween) {
-		if (_turningLeftPageLayer.GetChildCount() == 0) {
-			turningPageInProgress = false;
-			return;
-		}
 		_turningBackgroundLeftContainer.RemoveFromContainer();
 		_turningPageShadowSprite.RemoveFromContainer();
 		DisplayPage(_currentPageIndex + 2);
@@ -281,10 +278,6 @@ public class TurningDoublePageBrowser : DoublePageBrowser {
 	}
 	
 	protected void TurningPreviousPageStageOneComplete(AbstractGoTween tween) {
-		if (_turningLeftPageLayer.GetChildCount() == 0) {
-			turningPageInProgress = false;
-			return;
-		}
 		_pageContainerList[_currentPageIndex].RemoveFromContainer();
 		_turningPageShineSprite.RemoveFromContainer();
 		_turningRightPageLayer.x = 0;
@@ -301,10 +294,6 @@ public class TurningDoublePageBrowser : DoublePageBrowser {
 	}
 
 	protected void TurningPreviousPageStageTwoComplete(AbstractGoTween tween) {
-		if (_turningRightPageLayer.GetChildCount() == 0) {
-			turningPageInProgress = false;
-			return;
-		}
 		_turningBackgroundRightContainer.RemoveFromContainer();
 		_turningPageShineSprite.RemoveFromContainer();
 		DisplayPage(_currentPageIndex - 2);

@@ -111,6 +111,10 @@ public class TurningSinglePageBrowser : SinglePageBrowser {
 		_currentPageLayer.RemoveAllChildren();
 		_turningPageLayer.RemoveAllChildren();
 		_maximizedPageletLayer.RemoveAllChildren();
+		// A new layout ends a turn under way, whose tweens would go on to work on pages that are gone.
+		Go.killAllTweensWithTarget(_turningPageLayer);
+		Go.killAllTweensWithTarget(_turningPageShineSprite);
+		turningPageInProgress = false;
 	}
 
 	// sets the specified page to the current page
@@ -205,11 +209,6 @@ public class TurningSinglePageBrowser : SinglePageBrowser {
 	}
 	
 	protected void TurningNextPageComplete(AbstractGoTween tween) {
-		// A page laid out during the turn has emptied the turning layer and replaced the pages it indexes.
-		if (_turningPageLayer.GetChildCount() == 0) {
-			turningPageInProgress = false;
-			return;
-		}
 		if (_turningBackgroundContainer != null) {
 			_turningBackgroundContainer.RemoveFromContainer();
 		}
@@ -219,10 +218,6 @@ public class TurningSinglePageBrowser : SinglePageBrowser {
 	}
 
 	protected void TurningPreviousPageComplete(AbstractGoTween tween) {
-		if (_turningPageLayer.GetChildCount() == 0) {
-			turningPageInProgress = false;
-			return;
-		}
 		if (_turningBackgroundContainer != null) {
 			_turningBackgroundContainer.RemoveFromContainer();
 		}

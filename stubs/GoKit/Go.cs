@@ -18,6 +18,12 @@ public class Go : MonoBehaviour
 		return tween;
 	}
 
+	// Stops every tween of the target where it stands, without its onComplete.
+	static public void killAllTweensWithTarget(object target)
+	{
+		_tweens.RemoveAll(tween => tween is GoTween && ((GoTween)tween).target == target);
+	}
+
 	static internal void wake()
 	{
 		if(_instance == null) {

@@ -27,6 +27,11 @@ public class GoTween : AbstractGoTween
 	private float[] _startValues;
 	private float[] _targetValues;
 
+	internal object target
+	{
+		get { return _target; }
+	}
+
 	public GoTween(object target, float duration, GoTweenConfig config, Action<AbstractGoTween> onComplete = null)
 	{
 		_target = target;
