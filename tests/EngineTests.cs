@@ -47,12 +47,6 @@ public class EngineTests
 		return bookmark.deck.GetCardList().ConvertAll(card => card.id);
 	}
 
-	static void Go(TestGame game, string pageId)
-	{
-		TestGame.behaviour.GoToPage(pageId);
-		game.session.RunFrames(60);
-	}
-
 	[Fact]
 	public void PageShowsOnlyTheOptionsTheBookmarkMeets()
 	{
@@ -68,7 +62,7 @@ public class EngineTests
 
 			// Page 028 puts the inhaler in the bag; then 037 offers the other two.
 			game.StartAt("028");
-			Go(game, "037");
+			game.GoTo("037");
 			screen = game.Screen();
 			Assert.Contains("Suddenly you remember", screen);
 			Assert.Contains("You have the inhaler", screen);
@@ -95,19 +89,19 @@ public class EngineTests
 
 			// 024: body -4 stops at 0, mind +3 stops at the maximum, a card at the end, a counter.
 			bookmark.SetCurrentBodyPoints(3);
-			Go(game, "024");
+			game.GoTo("024");
 			Assert.Equal(0, bookmark.GetCurrentBodyPoints());
 			Assert.Equal(50, bookmark.GetCurrentMindPoints());
 			Assert.Equal(new[] {"karate_yaritama_throw"}, CardIds(bookmark));
 			Assert.Equal(1, bookmark.GetCounter("completionist"));
 
 			// 051: the four kick-boxing cards, each put in front.
-			Go(game, "051");
+			game.GoTo("051");
 			Assert.Equal(new[] {"kickboxing_forward_jab", "kickboxing_shin_block", "kickboxing_front_kick", "kickboxing_roundhouse", "karate_yaritama_throw"}, CardIds(bookmark));
 
 			// 1196: mind -6 stops at 0, cash +6, more provisions, batteries, a new counter.
 			bookmark.SetCurrentMindPoints(4);
-			Go(game, "1196");
+			game.GoTo("1196");
 			Assert.Equal(0, bookmark.GetCurrentMindPoints());
 			Assert.Equal(6, bookmark.GetCash());
 			Assert.Equal(7, inventory.GetItemCount(PROVISIONS));
@@ -115,20 +109,20 @@ public class EngineTests
 			Assert.Equal(1, bookmark.GetCounter("steal_from_slayne"));
 
 			// 764: body +5, two provisions taken, cash -6.
-			Go(game, "764");
+			game.GoTo("764");
 			Assert.Equal(5, bookmark.GetCurrentBodyPoints());
 			Assert.Equal(5, inventory.GetItemCount(PROVISIONS));
 			Assert.Equal(0, bookmark.GetCash());
 
 			// 055 (after a fight): body +70 stops at the maximum; the fights_lost counter adds up.
-			Go(game, "055");
+			game.GoTo("055");
 			Assert.Equal(50, bookmark.GetCurrentBodyPoints());
 			Assert.Equal(2, bookmark.GetCounter("fights_lost"));
 
 			// 001 sets autosave and ch_1; 503 sets epilogue and clears autosave.
-			Go(game, "001");
+			game.GoTo("001");
 			Assert.True(bookmark.IsFlagged("autosave"));
-			Go(game, "503");
+			game.GoTo("503");
 			Assert.False(bookmark.IsFlagged("autosave"));
 			Assert.True(bookmark.IsFlagged("epilogue"));
 			Assert.True(bookmark.IsFlagged("ch_1"));
@@ -141,8 +135,8 @@ public class EngineTests
 		using(TestGame game = new TestGame())
 		{
 			game.NewGame();
-			Go(game, "045");
-			Go(game, "046");
+			game.GoTo("045");
+			game.GoTo("046");
 			TestGame.bookmark.journalEntryList[3].isDecrypted = true;
 			EighthContinentBookmark played = TestGame.bookmark;
 			List<string> before = Saved(played, "before");
@@ -168,14 +162,14 @@ public class EngineTests
 		{
 			// Reduced to Ashes wants 008, 009 and 010 visited.
 			game.StartAt("008");
-			Go(game, "009");
+			game.GoTo("009");
 			Assert.False(TestGame.bookmark.IsAchievementUnlocked("ash"));
 
-			Go(game, "010");
+			game.GoTo("010");
 			Assert.True(TestGame.bookmark.IsAchievementUnlocked("ash"));
 			Assert.Empty(EighthContinentAchievements.CheckForUnlockedAchievements());
 
-			Go(game, "011");
+			game.GoTo("011");
 			Assert.Single(game.records, "toast: Achievement unlocked: Reduced to Ashes");
 		}
 	}

@@ -165,7 +165,7 @@ public class MiniGameTests
 			inventory.AddItem(EighthContinentInventoryItemFactory.GetInstance(EighthContinentInventoryItemFactory.ITEM_ID_PROVISIONS));
 			TestGame.bookmark.AlterCash(6);
 			// The shop counts what is held for sale when its page is laid out.
-			GoTo(game, "2079");
+			game.GoTo("2079");
 
 			game.Run("tap Battery");
 			Assert.Equal(4, TestGame.bookmark.GetCash());
@@ -340,13 +340,13 @@ public class MiniGameTests
 			for(int difficulty = 0; difficulty < 4; difficulty++)
 			{
 				// As the practice pagelets' buttons do.
-				GoTo(game, "practice_hack_" + LEVELS[difficulty]);
+				game.GoTo("practice_hack_" + LEVELS[difficulty]);
 				game.Run("tap Start!");
 				SolveHack(game, Find<HackMiniGame>(Futile.stage));
 				game.Run("wait 1", "tap New fastest", "wait 1");
 				Assert.Equal("extras", TestGame.page);
 
-				GoTo(game, "practice_scavenge_" + LEVELS[difficulty]);
+				game.GoTo("practice_scavenge_" + LEVELS[difficulty]);
 				ScavengeMiniGame scavenge = Find<ScavengeMiniGame>(Futile.stage);
 				game.Run("tap Start!");
 				for(int turn = 0; turn < 100 && scavenge.GetState() == ScavengeMiniGame.STATE_GAME_IN_PROGRESS; turn++)
@@ -448,12 +448,6 @@ public class MiniGameTests
 	}
 
 	// Turns to the page as an option or a practice button does, keeping the bookmark.
-	static void GoTo(TestGame game, string pageId)
-	{
-		TestGame.behaviour.GoToPage(pageId);
-		game.session.RunFrames(60);
-	}
-
 	static void SetTile(HackBoard board, int x, int y, int type, int alignment)
 	{
 		board.GetTile(x, y).type = type;

@@ -82,6 +82,12 @@ public class TestGame : IDisposable
 	public void StartAt(string pageId)
 	{
 		behaviour.currentBookmark = behaviour.CreateNewBookmark();
+		GoTo(pageId);
+	}
+
+	// Turns the book to the page as a mini-game or a pagelet does, and lets the turn end.
+	public void GoTo(string pageId)
+	{
 		behaviour.GoToPage(pageId);
 		session.RunFrames(60);
 	}
