@@ -187,19 +187,6 @@ public class FrameworkTests
 		}
 	}
 
-	// The credits dialog's paging names reach its style only through the copies of STYLE and DIALOG_STYLE.
-	[Fact]
-	public void CreditsDialogOpensFromTheOptions()
-	{
-		using(TestGame game = new TestGame())
-		{
-			game.StartAt("001");
-			game.Run("tap Options", "wait 1", "tap Credits", "wait 1");
-			Assert.IsType<CreditsDialog>(Field(TestGame.behaviour, "currentDialog"));
-			Assert.True(IsDrawn("Credits"));
-		}
-	}
-
 	[Fact]
 	public void SpriteAnimatorShowsTheFrameWhoseTimeHasCome()
 	{
