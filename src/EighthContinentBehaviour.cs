@@ -36,8 +36,9 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 	protected Button optionsButton;
 	protected EighthContinentDialog currentDialog;
 
-	// The loop the last page asked for; null when none is playing.
+	// The loop the last page asked for, and its id in the sound player.
 	protected string currentLoopSoundResourceId;
+	protected int currentLoopId = -1;
 
 	protected void Awake()
 	{
@@ -73,6 +74,7 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 		effectsLayer.AddChild(AshManager.INSTANCE);
 		effectsLayer.AddChild(RainManager.INSTANCE);
 		effectsLayer.AddChild(SparkManager.INSTANCE);
+		effectsLayer.AddChild(SmokeManager.INSTANCE);
 		effectsLayer.AddChild(InventoryItemAddedAnimationEffectManager.INSTANCE);
 
 		CreateBrowser();
@@ -89,6 +91,8 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 		AshManager.INSTANCE.Update(seconds);
 		RainManager.INSTANCE.Update(seconds);
 		SparkManager.INSTANCE.Update(seconds);
+		SmokeManager.INSTANCE.AlterWind(seconds);
+		SmokeManager.INSTANCE.Update(seconds);
 	}
 
 	protected void ApplyPreferences()
@@ -168,6 +172,11 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 
 	public void OptionSelected(string pageId)
 	{
+		// The page an option was chosen on gives no second one while it turns away.
+		if(singlePageBrowser != null ? singlePageBrowser.IsOptionPageTurningAway() : doublePageBrowser.IsOptionPageTurningAway())
+		{
+			return;
+		}
 		GoToPage(pageId);
 	}
 
@@ -197,18 +206,15 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 			}
 			soundPlayer.StopAllLoopsFade(LOOP_FADE_SECONDS);
 			soundPlayer.CancelAllDelayed();
-			currentLoopSoundResourceId = null;
 		}
 
 		EighthContinentPage page = (EighthContinentPage)story.GetPage(pageId);
 
-		// A loader resumes at the saved page, whose actions were applied before it was saved; every
-		// loader has stopped the loops too.
+		// A loader resumes at the saved page, whose actions were applied before it was saved.
 		bool justLoaded = currentBookmark.IsFlagged("just_loaded");
 		if(justLoaded)
 		{
 			currentBookmark.UnsetFlag("just_loaded");
-			currentLoopSoundResourceId = null;
 		}
 		else
 		{
@@ -328,26 +334,28 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 			soundPlayer.PlayDelayed(soundEffectList[i]);
 		}
 
-		// No loop id keeps the current loop; "stop" ends it; another id replaces it.
+		// No loop id keeps the current loop; "stop" ends it; another id, or the same one stopped
+		// since (a mini-game's music stops every loop), starts it.
 		string loopSoundResourceId = page.GetLoopSoundResourceId();
 		if("stop".Equals(loopSoundResourceId))
 		{
 			soundPlayer.StopAllLoopsFade(LOOP_FADE_SECONDS);
-			currentLoopSoundResourceId = null;
 		}
-		else if(loopSoundResourceId != null && !loopSoundResourceId.Equals(currentLoopSoundResourceId))
+		else if(loopSoundResourceId != null && !(loopSoundResourceId.Equals(currentLoopSoundResourceId) && soundPlayer.IsLoopPlaying(currentLoopId)))
 		{
 			soundPlayer.StopAllLoopsFade(LOOP_FADE_SECONDS);
-			soundPlayer.StartLoopFade(loopSoundResourceId, LOOP_FADE_SECONDS);
+			currentLoopId = soundPlayer.StartLoopFade(loopSoundResourceId, LOOP_FADE_SECONDS);
 			currentLoopSoundResourceId = loopSoundResourceId;
 		}
 	}
 
 	// TurnToPage animates from the page on show, so the first page, a turn already under way and
 	// the no-animation setting (where TurnToPage shows nothing) lay the page out at once instead.
+	// A turn plays the page-turn sound itself; a page laid out at once after another plays it here.
 	protected void ShowPageInBrowser(EighthContinentPage page)
 	{
-		bool turn = currentPage != null && Preferences.GetPageTurnAnimation() != Preferences.PAGE_TURN_ANIMATION_NONE;
+		bool changed = currentPage != null;
+		bool turn = changed && Preferences.GetPageTurnAnimation() != Preferences.PAGE_TURN_ANIMATION_NONE;
 		currentPage = page;
 
 		if(singlePageBrowser != null)
@@ -355,22 +363,23 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 			if(turn && !singlePageBrowser.turningPageInProgress)
 			{
 				singlePageBrowser.TurnToPage(page);
+				return;
 			}
-			else
-			{
-				singlePageBrowser.SetPage(page);
-			}
+			singlePageBrowser.SetPage(page);
 		}
 		else
 		{
 			if(turn && !doublePageBrowser.turningPageInProgress)
 			{
 				doublePageBrowser.TurnToPage(page);
+				return;
 			}
-			else
-			{
-				doublePageBrowser.SetPage(page);
-			}
+			doublePageBrowser.SetPage(page);
+		}
+
+		if(changed && Preferences.IsPageTurnSoundEffectEnabled())
+		{
+			soundPlayer.Play("sounds/book_page_turn_001");
 		}
 	}
 

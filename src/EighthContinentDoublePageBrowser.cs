@@ -136,6 +136,13 @@ public class EighthContinentDoublePageBrowser : TurningDoublePageBrowser
 	}
 
 
+	// True while the page an option was chosen on is still drawn, turning away; a new layout takes
+	// it off.
+	public bool IsOptionPageTurningAway()
+	{
+		return afterOptionSelectedTurningLeftPage != null && afterOptionSelectedTurningLeftPage.container != null;
+	}
+
 	public void TurnToPage(EighthContinentPage page)
 	{
 		afterOptionSelectedTurningRightPageBackgroundContainer = _turningBackgroundRightContainer;

@@ -83,6 +83,13 @@ public class EighthContinentSinglePageBrowser : TurningSinglePageBrowser
 		UpdateLayout();
 	}
 
+	// True while the page an option was chosen on is still drawn, turning away; a new layout takes
+	// it off.
+	public bool IsOptionPageTurningAway()
+	{
+		return afterOptionSelectedTurningPage != null && afterOptionSelectedTurningPage.container != null;
+	}
+
 	public void TurnToPage(EighthContinentPage page)
 	{
 		afterOptionSelectedTurningPageBackgroundContainer = _backgroundContainer;

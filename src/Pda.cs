@@ -752,6 +752,7 @@ public class Pda : SizedFContainer, FSingleTouchableInterface
 		GoTweenConfig batteryChargeBoltDisappearConfig = new GoTweenConfig();
 		batteryChargeBoltDisappearConfig.floatProp("x", 600.0f, false);
 		batteryChargeBoltDisappearConfig.floatProp("alpha", 0.0f, false);
+		batteryChargeBoltDisappearConfig.onComplete(BatteryChargingAnimationComplete);
 		
 		GoTweenChain batteryChargeAppearAndDisappearChain = new GoTweenChain();
 		batteryChargeAppearAndDisappearChain.append(new GoTween(batteryContainer, 0.5f, batteryChargeBoltCenterConfig));

@@ -260,6 +260,13 @@ public class SoundPlayer
 		}
 	}
 	
+	public bool IsLoopPlaying(int id)
+	{
+		// A loop fading out is stopping: its fade tween carries its id (StopLoopFade).
+		int index = _loopedAudioSourceIdList.IndexOf(id);
+		return index != -1 && (_loopedAudioSourceFadeTweenList[index] == null || _loopedAudioSourceFadeTweenList[index].id != id);
+	}
+	
 	public void CancelLoopFadeInsAndFadeOuts()
 	{
 		// Loops keep playing at whatever volume the cancelled tween had reached, and loops that

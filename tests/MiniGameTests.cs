@@ -263,6 +263,17 @@ public class MiniGameTests
 		}
 	}
 
+	[Fact]
+	public void ACircuitHackDrawsSmokeWhileItRuns()
+	{
+		using(TestGame game = new TestGame())
+		{
+			game.StartAt("967");
+			game.Run("tap Start!", "wait 12");
+			Assert.Contains(Futile.stage.GetDrawnItems(), item => item.text == "smoke");
+		}
+	}
+
 	// Scavenging
 
 	[Fact]

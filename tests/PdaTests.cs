@@ -240,6 +240,8 @@ public class PdaTests
 			game.Run("tap 01", "wait 1");
 			Assert.True(Shows("Entry 1 of 20"));
 			Assert.Equal(2, TestGame.bookmark.GetInventory().GetItemCount(EighthContinentInventoryItemFactory.ITEM_ID_BATTERY));
+			game.Run("wait 2");
+			Assert.Null(TestGame.Field(TestGame.behaviour.pda, "batteryContainer"));
 		}
 	}
 

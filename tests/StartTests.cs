@@ -25,7 +25,7 @@ public class StartTests
 
 	static int Count(List<string> records, string record)
 	{
-		return records.FindAll(r => r == record).Count;
+		return records.FindAll(r => r == record || r.StartsWith(record + " at volume ")).Count;
 	}
 
 	// Taps the n-th sprite or label of that name drawn by the open dialog (after its notepaper).
@@ -112,13 +112,15 @@ public class StartTests
 		using(TestGame game = new TestGame(landscape))
 		{
 			game.StartAt("045");
-			game.Run("tap Finished looking", "wait 1");
+			// A second tap lands on the page turning away, which gives its option once.
+			game.Run("tap Finished looking", "wait 0.1", "tap Finished looking", "wait 1");
 
 			Assert.Equal("046", TestGame.page);
+			Assert.Equal(1, Count(game.records, "page: 046"));
 			Assert.Equal(5, TestGame.bookmark.GetCash());
 			Assert.True(TestGame.bookmark.IsPageVisited("046"));
 			Assert.True(Shows("You go and take a look"));
-			Assert.Contains("sound: play sounds/book_page_turn_001", game.records);
+			Assert.Contains("sound: play sounds/book_page_turn_001 at volume 1", game.records);
 		}
 	}
 
@@ -318,6 +320,10 @@ public class StartTests
 			TapInDialog(game, "cross");
 			game.Run("wait 1");
 			Assert.False(Shows("notepaper"));
+
+			// Muted sound still plays, at volume 0.
+			game.StartAt("001");
+			Assert.Contains("sound: play sounds/earthquake at volume 0", game.records);
 		}
 	}
 
@@ -415,7 +421,7 @@ public class StartTests
 		using(TestGame game = new TestGame())
 		{
 			game.StartAt("001");
-			Assert.Contains("sound: play sounds/earthquake", game.records);
+			Assert.Contains("sound: play sounds/earthquake at volume 0.5", game.records);
 			Assert.Equal(0, Count(game.records, "sound: play sounds/marble_tock"));
 			game.Run("wait 17.5");
 			Assert.Equal(1, Count(game.records, "sound: play sounds/marble_tock"));
@@ -432,6 +438,15 @@ public class StartTests
 			TestGame.behaviour.OptionSelected("045");
 			game.Run("wait 3");
 			Assert.Equal(1, Count(game.records, "sound: stop " + LOOP));
+
+			// A mini-game's music stops the loop; the next page asking for it starts it again.
+			const string FIRE = "sounds/building_on_fire_wood_burning_glass_breaking_and_other_debris_falling";
+			game.GoTo("2200");
+			game.GoTo("2199");
+			game.Run("tap Start!", "wait 4");
+			TestGame.behaviour.OptionSelected("2201");
+			game.Run("wait 1");
+			Assert.Equal(2, Count(game.records, "sound: loop " + FIRE));
 		}
 	}
 
@@ -528,6 +543,7 @@ public class StartTests
 			Assert.Equal("046", TestGame.page);
 			Assert.True(Shows("You go and take a look"));
 			Assert.False(Shows("Finished looking"));
+			Assert.Contains("sound: play sounds/book_page_turn_001 at volume 1", game.records);
 		}
 	}
 
