@@ -184,6 +184,17 @@ public class MiniGameTests
 	}
 
 	[Fact]
+	public void TheShopsHelpButtonOpensTheTradingHelp()
+	{
+		using(TestGame game = new TestGame())
+		{
+			game.StartAt("2079");
+			game.TapSprite("help");
+			Assert.IsType<VendorHelpDialog>(Field(TestGame.behaviour, "currentDialog"));
+		}
+	}
+
+	[Fact]
 	public void CombatCardsAreBoughtIntoAndSoldFromTheDeck()
 	{
 		using(TestGame game = new TestGame())

@@ -174,8 +174,8 @@ public class PdaTests
 	{
 		using(TestGame game = new TestGame())
 		{
-			game.StartAt("045");
-			TestGame.behaviour.GoToPage("051");
+			game.StartAt("051");
+			TestGame.behaviour.GoToPage("045");
 			game.Run("wait 1");
 			List<Card> cards = TestGame.bookmark.deck.GetCardList();
 			Assert.Equal(4, cards.Count);
