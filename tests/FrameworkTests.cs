@@ -86,7 +86,7 @@ public class FrameworkTests
 			Assert.False(IsDrawn("The journal"));
 			Assert.False(IsDrawn("arrow_left"));
 
-			game.Run("drag 300 0 50 0", "wait 1");
+			game.Run("drag 300 -300 50 -300", "wait 1");
 			Indicators("radio_button", "radio_button_selected", out current);
 			Assert.Equal(1, current);
 			Assert.True(IsDrawn("The journal"));
@@ -94,7 +94,7 @@ public class FrameworkTests
 			Assert.True(IsDrawn("arrow_left"));
 			Assert.False(IsDrawn("arrow_right"));
 
-			game.Run("drag -300 0 -50 0", "wait 1");
+			game.Run("drag -300 -300 -50 -300", "wait 1");
 			Indicators("radio_button", "radio_button_selected", out current);
 			Assert.Equal(0, current);
 			Assert.True(IsDrawn("Fighting"));

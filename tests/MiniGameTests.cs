@@ -183,6 +183,25 @@ public class MiniGameTests
 		}
 	}
 
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void TheShopTurnsBackToItsBuyPageAndAnItemsNoteClosesWithItsCross(bool landscape)
+	{
+		using(TestGame game = new TestGame(landscape))
+		{
+			game.StartAt("2079");
+			game.Run("tap Sell", "tap Buy");
+			Assert.Contains(Futile.stage.GetDrawnItems(), item => item.text == "Battery");
+
+			game.TapSprite("info");
+			game.Run("wait 1");
+			Assert.Contains(Futile.stage.GetDrawnItems(), item => item.text == "notepaper");
+			game.TapSprite("cross");
+			Assert.DoesNotContain(Futile.stage.GetDrawnItems(), item => item.text == "notepaper");
+		}
+	}
+
 	[Fact]
 	public void CombatCardsAreBoughtIntoAndSoldFromTheDeck()
 	{

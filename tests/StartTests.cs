@@ -289,28 +289,26 @@ public class StartTests
 			Assert.Equal(0.98f, Preferences.GetVolume(), 3);
 			Assert.True(Preferences.IsMuteMusic());
 
+			TapInDialog(game, "arrow_left", 1);
 			NextDialogPage(game);
-			TapInDialog(game, "arrow_left");
-			TapInDialog(game, "option_button", 1);
+			TapInDialog(game, "option_button", 0);
 			Assert.Equal(0.48f, Preferences.GetMusicVolume(), 3);
 			Assert.False(Preferences.IsPageTurnSoundEffectEnabled());
 
-			NextDialogPage(game);
-			TapInDialog(game, "option_button", 1);
+			TapInDialog(game, "option_button", 2);
 			Assert.Equal(Preferences.PAGE_TURN_ANIMATION_SLOW, Preferences.GetPageTurnAnimation());
 
 			NextDialogPage(game);
 			TapInDialog(game, "arrow_right");
 			Assert.Equal(0.52f, Preferences.GetFontScaleProportion(), 3);
 
-			NextDialogPage(game);
-			TapInDialog(game, "option_button", 2);
 			TapInDialog(game, "option_button", 3);
+			NextDialogPage(game);
+			TapInDialog(game, "option_button", 0);
 			Assert.Equal(Preferences.SCREEN_ORIENTATION_LANDSCAPE, Preferences.GetScreenOrientation());
 			Assert.False(Preferences.IsKeepScreenAwake());
 
-			NextDialogPage(game);
-			TapInDialog(game, "option_button");
+			TapInDialog(game, "option_button", 1);
 			TapInDialog(game, "weather_icon");
 			Assert.True(Preferences.IsMinigameSkippingAllowed());
 			Assert.False(Preferences.IsWeatherEffectsEnabled());
@@ -324,29 +322,54 @@ public class StartTests
 	[Theory]
 	[InlineData(false)]
 	[InlineData(true)]
+	public void ACheckboxLabelASliderBarAndTheFirstPageDotAnswerTapsWhereTheyAreDrawn(bool landscape)
+	{
+		using(TestGame game = new TestGame(landscape))
+		{
+			game.Run("tap Settings", "wait 1", "tap Mute sound");
+			Assert.True(Preferences.IsMuteSound());
+			// Halfway from its left arrow to its middle, the bar is 85 of its 420 points along.
+			Vector2 arrow = Drawn().Find(item => item.text == "arrow_left").position;
+			Vector2 bar = Drawn().Find(item => item.text == "slider_background").position;
+			game.TapAt(new Vector2((arrow.x + bar.x) / 2, (arrow.y + bar.y) / 2));
+			Assert.Equal(85.0f / 420.0f, Preferences.GetVolume(), 2);
+
+			NextDialogPage(game);
+			// The page dots are the lowest radio buttons drawn, the first of them leftmost.
+			List<FDrawnItem> radios = Drawn().FindAll(item => item.text.StartsWith("radio_button"));
+			radios.Sort((a, b) => a.position.y != b.position.y ? a.position.y.CompareTo(b.position.y) : a.position.x.CompareTo(b.position.x));
+			game.TapAt(radios[0].position);
+			game.Run("wait 1");
+			Assert.True(Shows("Mute sound"));
+		}
+	}
+
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
 	public void TheFontScaleSliderLaysThePageOutAgain(bool landscape)
 	{
 		using(TestGame game = new TestGame(landscape))
 		{
 			game.StartAt("001");
 			game.Run("wait 3");
-			string firstLine = Drawn().Find(item => item.text.StartsWith("Will you watch")).text;
+			string firstLine = Drawn().Find(item => item.text.StartsWith("Or will you look")).text;
 
 			TestGame.behaviour.ShowDialog(DialogId.SETTINGS);
 			game.Run("wait 1");
-			for(int i = 0; i < 3; i++)
+			for(int i = 0; i < 2; i++)
 			{
 				NextDialogPage(game);
 			}
-			for(int i = 0; i < 10; i++)
+			for(int i = 0; i < 25; i++)
 			{
 				TapInDialog(game, "arrow_right");
 			}
 			TestGame.behaviour.ShowDialog(DialogId.NONE);
 			game.Run("wait 1");
 
-			Assert.Equal(0.7f, Preferences.GetFontScaleProportion(), 3);
-			string newFirstLine = Drawn().Find(item => item.text.StartsWith("Will you watch")).text;
+			Assert.Equal(1.0f, Preferences.GetFontScaleProportion(), 3);
+			string newFirstLine = Drawn().Find(item => item.text.StartsWith("Or will you look")).text;
 			Assert.True(newFirstLine.Length < firstLine.Length, newFirstLine);
 			Assert.Equal("001", TestGame.page);
 		}

@@ -1,14 +1,15 @@
 /*
  * Stand-in for Futile's FLabel: a node that draws a text around its anchor (0.5, 0.5 by default). Fonts
- * need no files: every font has a line height of 100 points and a character advance of 50 points at
- * scale 1, and the text may hold several lines separated by '\n'.
+ * need no files: every font has a line height of 100 points and a character advance of 20 points at
+ * scale 1 (so that the longest settings checkbox label fits the 500 points its layout leaves it), and
+ * the text may hold several lines separated by '\n'.
  */
 using System;
 using UnityEngine;
 
 public class FLabel : FNode
 {
-	private const float CHARACTER_ADVANCE = 50;
+	private const float CHARACTER_ADVANCE = 20;
 	private const float LINE_HEIGHT = 100;
 
 	private string _text;
