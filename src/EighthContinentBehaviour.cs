@@ -314,14 +314,15 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 		}
 	}
 
-	// The PDA waits off screen at its off scale until it is switched on.
+	// The PDA waits off screen at its off scale (0.5, as Pda.GetOffYPosition's example has it, whose
+	// strip clears the page's first option) until it is switched on.
 	protected void CreatePda()
 	{
 		float pdaScale = Mathf.Min(UIConstants.GAME_WIDTH / 340.0f, UIConstants.GAME_HEIGHT / 520.0f) * 0.9f;
 
 		pda = new Pda();
 		pda.SetScale(pdaScale);
-		pda.SetOffScale(pdaScale * 0.5f);
+		pda.SetOffScale(0.5f);
 		pda.y = pda.GetOffYPosition();
 		pdaLayer.AddChild(pda);
 	}

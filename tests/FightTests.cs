@@ -154,9 +154,7 @@ public class FightTests
 		Preferences.SetCompleted(true);
 		using(TestGame game = new TestGame(false, true))
 		{
-			game.Run("tap Extras", "wait 1");
-			game.TapSprite("page_arrow_right");
-			game.Run("wait 1", "tap Insane!", "wait 2");
+			game.Run("tap Extras", "wait 1", "tap Insane!", "wait 2");
 			Assert.Equal("practice_fight_insane", TestGame.page);
 			FightingMiniGame fight = Find<FightingMiniGame>(Futile.stage);
 
@@ -171,8 +169,6 @@ public class FightTests
 			Assert.Equal(new List<int> {0, 0, 0, 1}, stats.playedCountList);
 			Assert.Equal(won ? 1 : 0, stats.wonCountList[3]);
 			Assert.Equal(won ? bodyPoints : 0, stats.bestScoreList[3]);
-			game.TapSprite("page_arrow_right");
-			game.Run("wait 1");
 			Assert.Contains("Played: 1", game.Screen());
 		}
 	}

@@ -292,27 +292,26 @@ public class StartTests
 			Assert.True(Preferences.IsMuteMusic());
 
 			TapInDialog(game, "arrow_left", 1);
-			NextDialogPage(game);
-			TapInDialog(game, "option_button", 0);
+			TapInDialog(game, "option_button", 4);
 			Assert.Equal(0.48f, Preferences.GetMusicVolume(), 3);
 			Assert.False(Preferences.IsPageTurnSoundEffectEnabled());
 
-			TapInDialog(game, "option_button", 2);
-			Assert.Equal(Preferences.PAGE_TURN_ANIMATION_SLOW, Preferences.GetPageTurnAnimation());
-
 			NextDialogPage(game);
+			TapInDialog(game, "option_button", 1);
+			Assert.Equal(Preferences.PAGE_TURN_ANIMATION_SLOW, Preferences.GetPageTurnAnimation());
 			TapInDialog(game, "arrow_right");
 			Assert.Equal(0.52f, Preferences.GetFontScaleProportion(), 3);
 
-			TapInDialog(game, "option_button", 3);
 			NextDialogPage(game);
-			TapInDialog(game, "option_button", 0);
+			TapInDialog(game, "option_button", 2);
+			TapInDialog(game, "option_button", 3);
+			TapInDialog(game, "option_button", 4);
 			Assert.Equal(Preferences.SCREEN_ORIENTATION_LANDSCAPE, Preferences.GetScreenOrientation());
 			Assert.False(Preferences.IsKeepScreenAwake());
-
-			TapInDialog(game, "option_button", 1);
-			TapInDialog(game, "weather_icon");
 			Assert.True(Preferences.IsMinigameSkippingAllowed());
+
+			NextDialogPage(game);
+			TapInDialog(game, "weather_icon");
 			Assert.False(Preferences.IsWeatherEffectsEnabled());
 
 			TapInDialog(game, "cross");
@@ -363,10 +362,7 @@ public class StartTests
 
 			TestGame.behaviour.ShowDialog(DialogId.SETTINGS);
 			game.Run("wait 1");
-			for(int i = 0; i < 2; i++)
-			{
-				NextDialogPage(game);
-			}
+			NextDialogPage(game);
 			for(int i = 0; i < 25; i++)
 			{
 				TapInDialog(game, "arrow_right");

@@ -1,8 +1,9 @@
 /*
  * Stand-in for Futile's FLabel: a node that draws a text around its anchor (0.5, 0.5 by default). Fonts
- * need no files: every font has a line height of 100 points and a character advance of 20 points at
- * scale 1 (so that the longest settings checkbox label fits the 500 points its layout leaves it), and
- * the text may hold several lines separated by '\n'.
+ * need no files: every font has a line height of 50 points and a character advance of 20 points at
+ * scale 1 (so that a bookmark slot's name and date, 33 points apart at scales 0.4 and 0.25, don't
+ * overlap, and the longest settings checkbox label fits the 500 points its layout leaves it), and the
+ * text may hold several lines separated by '\n'.
  */
 using System;
 using UnityEngine;
@@ -10,7 +11,7 @@ using UnityEngine;
 public class FLabel : FNode
 {
 	private const float CHARACTER_ADVANCE = 20;
-	private const float LINE_HEIGHT = 100;
+	private const float LINE_HEIGHT = 50;
 
 	private string _text;
 	private Color _color = Color.white;
