@@ -86,6 +86,10 @@ public class EngineTests
 			Assert.Equal(5, inventory.GetItemCount(PROVISIONS));
 			Assert.Equal(5, inventory.GetItemCount(EighthContinentInventoryItemFactory.ITEM_ID_BOILED_SWEETS));
 			Assert.Equal(3, inventory.GetSlotList().Count);
+			// The page shows what it gives.
+			string screen = game.Screen();
+			Assert.Matches("(?m)^sprite .* provisions$", screen);
+			Assert.Matches("(?m)^label .* x5$", screen);
 
 			// 024: body -4 stops at 0, mind +3 stops at the maximum, a card at the end, a counter.
 			bookmark.SetCurrentBodyPoints(3);
@@ -93,6 +97,7 @@ public class EngineTests
 			Assert.Equal(0, bookmark.GetCurrentBodyPoints());
 			Assert.Equal(50, bookmark.GetCurrentMindPoints());
 			Assert.Equal(new[] {"karate_yaritama_throw"}, CardIds(bookmark));
+			Assert.Contains("Yaritama\\nThrow", game.Screen());
 			Assert.Equal(1, bookmark.GetCounter("completionist"));
 
 			// 051: the four kick-boxing cards, each put in front.

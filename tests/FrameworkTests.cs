@@ -188,6 +188,41 @@ public class FrameworkTests
 	}
 
 	[Fact]
+	public void AshFallsOn003UntilItsWeatherIconTurnsWeatherEffectsOff()
+	{
+		using(TestGame game = new TestGame())
+		{
+			// After the title's flakes have fallen away.
+			game.StartAt("003");
+			game.Run("wait 5");
+			Assert.True(IsDrawn("ash"));
+
+			Tap(game, "weather_icon");
+			game.Run("wait 5");
+			Assert.False(Preferences.IsWeatherEffectsEnabled());
+			Assert.False(IsDrawn("ash"));
+		}
+	}
+
+	[Fact]
+	public void TheBurningBarrelOn772DrawsItsFireGlowSmokeAndEmbers()
+	{
+		using(TestGame game = new TestGame())
+		{
+			game.StartAt("772");
+
+			// Embers rise and die out quickly, so what is drawn is gathered over two seconds.
+			HashSet<string> drawn = new HashSet<string>();
+			for(int i = 0; i < 20; i++)
+			{
+				game.Run("wait 0.1");
+				drawn.UnionWith(Futile.stage.GetDrawnItems().Select(item => item.text));
+			}
+			Assert.Subset(drawn, new HashSet<string> {"burning_barrel_bottom", "burning_barrel_top", "burning_barrel_glow", "smoke", "ember"});
+		}
+	}
+
+	[Fact]
 	public void SpriteAnimatorShowsTheFrameWhoseTimeHasCome()
 	{
 		FSpriteAnimation animation = new FSpriteAnimation();

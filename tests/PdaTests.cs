@@ -1,7 +1,8 @@
 /*
- * The PDA: it appears with the story's pda flag, the power button opens it on HOME, each page opens
- * and goes back, items are used from the inventory, the deck page shows the cards, journal entries
- * are decrypted with a battery and read, and the device refuses during a fight and when dead.
+ * The PDA: it appears with the story's pda flag, the power button opens it on HOME (and so does
+ * 045's own, beside a button for its help), each page opens and goes back, items are used from the
+ * inventory, the deck page shows the cards, journal entries are decrypted with a battery and read,
+ * and the device refuses during a fight and when dead.
  */
 using System.Collections.Generic;
 using System.Globalization;
@@ -73,6 +74,24 @@ public class PdaTests
 			TapSprite(game, "button_power");
 			Assert.True(pda.IsOn());
 			Assert.True(Shows("Home"));
+		}
+	}
+
+	[Fact]
+	public void The045PagesOwnButtonsOpenThePdaAndItsHelp()
+	{
+		using(TestGame game = new TestGame())
+		{
+			game.StartAt("045");
+			FContainerBrowser book = (FContainerBrowser)TestGame.Field(TestGame.behaviour, "singlePageBrowser");
+
+			game.Tap((FNode)book.pageletRegistry.GetEntry("pda").pagelet);
+			game.Run("wait 1");
+			Assert.True(TestGame.behaviour.pda.IsOn());
+
+			TapSprite(game, "button_power");
+			game.Tap((FNode)book.pageletRegistry.GetEntry("pda_help").pagelet);
+			Assert.IsType<PdaHelpDialog>(TestGame.Field(TestGame.behaviour, "currentDialog"));
 		}
 	}
 
