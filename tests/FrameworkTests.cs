@@ -188,6 +188,23 @@ public class FrameworkTests
 	}
 
 	[Fact]
+	public void ACardAPageGivesMaximizesAndMinimizesAgain()
+	{
+		using(TestGame game = new TestGame())
+		{
+			game.StartAt("024");
+			FContainerBrowser book = (FContainerBrowser)Field(TestGame.behaviour, "singlePageBrowser");
+
+			Tap(game, "maximize");
+			Assert.IsType<ShowCombatCardPagelet>(book.maximizedPagelet);
+
+			Tap(game, "minimize");
+			Assert.Null(book.maximizedPagelet);
+			Assert.True(IsDrawn("maximize"));
+		}
+	}
+
+	[Fact]
 	public void AshFallsOn003UntilItsWeatherIconTurnsWeatherEffectsOff()
 	{
 		using(TestGame game = new TestGame())
