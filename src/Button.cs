@@ -328,7 +328,7 @@ using UnityEngine;
 			}
 
 			public ChangeElementToggleButton (string upElementOnName, string upElementOffName) 
-				: this(upElementOnName, upElementOnName, upElementOffName, upElementOffName){}
+				: this(upElementOffName, upElementOffName, upElementOnName, upElementOnName){}
 			
 			public void SetElements(string upElementOnName, string downElementOnName, string upElementOffName, string downElementOffName) {
 				_upElementOn = Futile.atlasManager.GetElementWithName(upElementOnName);
@@ -337,7 +337,7 @@ using UnityEngine;
 				_upElementOff = Futile.atlasManager.GetElementWithName(upElementOffName);
 				_downElementOff = Futile.atlasManager.GetElementWithName(downElementOffName);
 				
-				_backgroundSprite.element = _upElementOn;
+				_backgroundSprite.element = isOn ? _upElementOn : _upElementOff;
 			}
 			
 			override public void UpdateDisplayPressed ()
