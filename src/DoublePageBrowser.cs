@@ -131,7 +131,7 @@ public class DoublePageBrowser : FContainerBrowser
 		_defaultRightMargin = _halfWidth - (tallest * rightMarginFraction);
 		_defaultBottomMargin = height - (tallest * bottomMarginFraction);
 
-		_defaultImagePadding = leftMarginFraction * 0.5f;
+		_defaultImagePadding = _defaultLeftMargin * 0.5f;
 
 
 		_pageIndicatorAreaHeight = tallest * bottomMarginFraction;
