@@ -283,7 +283,12 @@ public class EighthContinentDeck : Deck
 		
 		for (int i = 0; i < sourceCardList.Count; i++)
 		{
-			result.Add(EighthContinentCardFactory.GetInstance(sourceCardList[i].id));
+			EighthContinentCard sourceCard = (EighthContinentCard)(sourceCardList[i]);
+			EighthContinentCard card = EighthContinentCardFactory.GetInstance(sourceCard.id);
+			card.damage = sourceCard.damage;
+			card.protection = sourceCard.protection;
+			card.cooldown = sourceCard.cooldown;
+			result.Add(card);
 		}
 	
 		return result;
