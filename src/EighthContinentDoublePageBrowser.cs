@@ -226,6 +226,10 @@ public class EighthContinentDoublePageBrowser : TurningDoublePageBrowser
 			Go.to(_turningPageShineSprite, GetPageTurnTweenTime(), _nextPageShineTweenConfig);
 			Go.to(_turningPageShineSprite, GetPageTurnTweenTime() * 0.5f, _nextPageShineFadeTweenConfig);
 		}
+		else
+		{
+			DisplayPage(0);
+		}
 		
 		if(Preferences.IsPageTurnSoundEffectEnabled()) {
 			EighthContinentBehaviour.INSTANCE.soundPlayer.Play("sounds/book_page_turn_001", 1.0f);
