@@ -173,9 +173,6 @@ public abstract class Bookmark : PlayerPrefsSerializable
 		_deck.Save(keyPrefix + PlayerPrefsSerializationUtils.KEY_SEPARATOR + "deck");
 	}
 
-	/// <summary>
-	/// Meant for a freshly made bookmark: the inventory's Load adds slots to the ones it has.
-	/// </summary>
 	public virtual void Load(string keyPrefix)
 	{
 		PlayerPrefsSerializationUtils.LoadStringList(keyPrefix, "visitedPageIdList", _visitedPageIdList);

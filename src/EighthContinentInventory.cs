@@ -28,6 +28,7 @@ public class EighthContinentInventory : Inventory
 	public override void Load(string keyPrefix) 
 	{
 		_itemIdList.Clear();
+		_slotList.Clear();
 		List<int> itemCountList = new List<int>();
 		PlayerPrefsSerializationUtils.LoadStringList(keyPrefix, "itemIdList", _itemIdList);
 		PlayerPrefsSerializationUtils.LoadIntList(keyPrefix, "itemCountList", itemCountList);
