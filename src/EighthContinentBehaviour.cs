@@ -351,7 +351,7 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 	}
 
 	// TurnToPage animates from the page on show, so the first page, a turn already under way and
-	// the no-animation setting (where TurnToPage shows nothing) lay the page out at once instead.
+	// the no-animation setting lay the page out at once instead.
 	// A turn plays the page-turn sound itself; a page laid out at once after another plays it here.
 	protected void ShowPageInBrowser(EighthContinentPage page)
 	{

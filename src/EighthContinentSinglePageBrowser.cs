@@ -199,6 +199,10 @@ public class EighthContinentSinglePageBrowser : TurningSinglePageBrowser
 
 			turningPageInProgress = true;
 		}
+		else
+		{
+			DisplayPage(_currentPageIndex);
+		}
 
 		if(Preferences.IsPageTurnSoundEffectEnabled())
 		{
