@@ -214,9 +214,9 @@ public partial class EighthContinentStory : Story {
         page.AddPageVisitAction(new AlterMindPageVisitAction(2));
         page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
         page.AddOption("\"Wait. My friend Keaton says you may have another lead for me?\"", "1040", new AndOptionCondition(new PageNotVisitedOptionCondition("1040"), new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_KEATONS_NOTE)));
-        // The condition checks page 1045 while the target is 1046, unlike the sibling pages, which
-        // check the page they link to.
-        page.AddOption("\"Do you know of any other way to the 8th Continent, apart from the plane?\"", "1046", new PageNotVisitedOptionCondition("1045"));
+        // The condition checks page 1046, the target, like the sibling pages, which check the page
+        // they link to.
+        page.AddOption("\"Do you know of any other way to the 8th Continent, apart from the plane?\"", "1046", new PageNotVisitedOptionCondition("1046"));
         page.AddOption("\"Ok. Enough chat. Let's see what you have for sale then.\"", "1047");
         return page;
     }

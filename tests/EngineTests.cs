@@ -204,6 +204,11 @@ public class EngineTests
 		Assert.Equal(new[] {"1195"}, Offered("1192", bookmark));
 		bookmark.AddToCounter("steal_from_slayne", 1);
 		Assert.Equal(new[] {"1194"}, Offered("1192", bookmark));
+
+		// 1041 asks 1046's question only until 1046 has been read.
+		Assert.Contains("1046", Offered("1041", bookmark));
+		bookmark.SetPageVisited("1046");
+		Assert.DoesNotContain("1046", Offered("1041", bookmark));
 	}
 
 	[Fact]
