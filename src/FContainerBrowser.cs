@@ -559,9 +559,18 @@ public abstract class FContainerBrowser : FContainer, FSingleTouchableInterface,
 				_maximizedPagelet.y = entry.y + (pagePositionVis.y - toLayerPosition.y);
 				
 				_maximizedPagelet.scale = entry.scale;
+				
+				fPagelet.SetMaximized(false);
+				fPagelet.RemoveFromContainer();
+				fPagelet.x = entry.x;
+				fPagelet.y = entry.y;
+				entry.homeContainer.AddChild(fPagelet);
 			}
 			
 			_maximizedPagelet = null;
+			
+			ShowPageIndicators();
+			isPagingLocked = false;
 		}
 		
 	}
