@@ -37,7 +37,7 @@ public abstract class FContainerPagelet : FContainer, Pagelet, Stylable
 	
 	public virtual void SetConfigParameter(string paramName, string paramValue)
 	{
-		_configParametersDictionary.Add(paramName, paramValue);
+		_configParametersDictionary[paramName] = paramValue;
 	}
 	
 	public virtual float GetAspectRatio()
