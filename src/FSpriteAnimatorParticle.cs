@@ -5,6 +5,7 @@
 public class FSpriteAnimatorParticle : FSpriteParticle
 {
 	protected FSpriteAnimator _animator;
+	private float _animationElapsed;
 	
 	public FSpriteAnimatorParticle(FSpriteAnimator animator) : base (animator.GetCurrentFrame())
 	{
@@ -17,6 +18,7 @@ public class FSpriteAnimatorParticle : FSpriteParticle
 		base.Start();
 		
 		_animator.Rewind();
+		_animationElapsed = 0;
 	}
 	
 	override public void Update(float seconds)
@@ -25,7 +27,9 @@ public class FSpriteAnimatorParticle : FSpriteParticle
 		
 		// Stretches the animation over maxAge: with maxAge 2 and a 1-second animation, each real
 		// second advances it by 0.5.
-		_animator.Update(seconds / (maxAge / _animator.animation.totalDuration));
+		float animationSeconds = seconds / (maxAge / _animator.animation.totalDuration);
+		_animationElapsed += animationSeconds;
+		_animator.Update(animationSeconds);
 	}
 
 	public FSpriteAnimator animator
@@ -37,6 +41,10 @@ public class FSpriteAnimatorParticle : FSpriteParticle
 	{
 		if(_animator.maxLoops == -1 ||  _animator.animation.totalDuration == 0) {
 			return 0;
+		}
+		
+		if(_animator.maxLoops > 1) {
+			return _animationElapsed / (_animator.animation.totalDuration * _animator.maxLoops);
 		}
 		
 		return _animator.currentTime / _animator.animation.totalDuration;
