@@ -1053,7 +1053,9 @@ public class FightingMiniGame : EighthContinentMiniGamePagelet, FSingleTouchable
 		tweenChain.id = feedbackPopupTweenId;
 		tweenChain.append(new GoTween(container, 0.1f, popupInTweenConfig));
 		tweenChain.appendDelay(0.5f);
-		tweenChain.append(new GoTween(container, 0.25f, fadeOutTweenConfig, FeedbackPopupDisappearComplete));
+		GoTween fadeOutTween = new GoTween(container, 0.25f, fadeOutTweenConfig, FeedbackPopupDisappearComplete);
+		fadeOutTween.id = feedbackPopupTweenId;
+		tweenChain.append(fadeOutTween);
 		tweenChain.play();
 		
 		feedbackPopupDictionary.Add(feedbackPopupTweenId, container);
