@@ -122,6 +122,7 @@ public class InventoryItemAddedAnimationEffectManager : FContainer
 		// carries its id for removal.
 		chain3.appendDelay(0.25f);
 		chain3.append(tween6);
+		chain3.autoRemoveOnComplete = true;
 		chain3.play();
 	}
 	
