@@ -39,6 +39,13 @@ public class OptionButton : FContainer, OptionSelector
 			this.labelList [i].RemoveFromContainer ();
 		}
 		this.labelList.Clear ();
+		for (int i=0; i<this.iconSpriteList.Count; i++) {
+			this.iconSpriteList [i].RemoveFromContainer ();
+		}
+		this.iconSpriteList.Clear ();
+		this.iconList.Clear ();
+		this.iconTickList.Clear ();
+		this.iconCrossList.Clear ();
 		
 		float labelMaxWidth = width * 0.9f;
 		float x = 0;
@@ -148,6 +155,7 @@ public class OptionButton : FContainer, OptionSelector
 				iconSprite.y = 0;
 			}
 			this.AddChild (iconSprite);
+			this.iconSpriteList.Add (iconSprite);
 			if (this.iconTickList [i]) {
 				FSprite iconTick = new FSprite ("tick");
 				iconTick.scale = iconWidth / iconTick.width;
@@ -155,6 +163,7 @@ public class OptionButton : FContainer, OptionSelector
 				iconTick.y = iconSprite.y - width * 0.025f;
 				iconTick.color = new UnityEngine.Color (0.3f, 0.7f, 0.3f, 1);
 				this.AddChild (iconTick);
+				this.iconSpriteList.Add (iconTick);
 			}
 			else if (this.iconCrossList [i]) {
 				FSprite iconCross = new FSprite ("cross");
@@ -163,6 +172,7 @@ public class OptionButton : FContainer, OptionSelector
 				iconCross.y = iconSprite.y - width * 0.025f;
 				iconCross.color = new UnityEngine.Color (0.7f, 0.3f, 0.3f, 1);
 				this.AddChild (iconCross);
+				this.iconSpriteList.Add (iconCross);
 			}
 			iconX = iconX + iconWidth;
 		}
@@ -265,4 +275,5 @@ public class OptionButton : FContainer, OptionSelector
 	protected List<string> iconList;
 	protected List<bool> iconTickList;
 	protected List<bool> iconCrossList;
+	private List<FSprite> iconSpriteList = new List<FSprite> ();
 }
