@@ -19,6 +19,7 @@ public class Parser {
 		// check for any includes and insert those documents as well
 		bool includeDetected = true;
 		while (includeDetected) {
+			includeDetected = false;
 			for (int i = 0; i < words.Count; i++) {
 				string s = words[i];
 				int loopIndex = i;
@@ -48,6 +49,9 @@ public class Parser {
 							}
 						}
 						
+						if (value == null) {
+							foundAllAtts = true;
+						}
 						if (att != null && value != null) {
 							if ("classname".Equals(att)) {
 								includeType = value;
@@ -69,7 +73,7 @@ public class Parser {
 						innerIncludeIndex++;
 					}
 					
-					words.RemoveRange(loopIndex, innerIncludeIndex - loopIndex + 1);
+					words.RemoveRange(loopIndex, Math.Min(innerIncludeIndex - loopIndex + 1, words.Count - loopIndex));
 					
 					if (includeType != null) {
 						try {
@@ -117,6 +121,9 @@ public class Parser {
 						}
 					}
 					
+					if (value == null) {
+						foundAllAtts = true;
+					}
 					if (att != null && value != null) {
 						if ("src".Equals(att)) {
 							img.src = value;
@@ -124,12 +131,12 @@ public class Parser {
 							if (value[value.Length - 1] == '%') {
 								// percent
 								value = value.Substring(0, value.Length - 1);
-								int width = int.Parse(value);
+								float width = float.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
 								img.width = width;
 								img.widthPercent = true;
 							} else {
 								// fixed amount
-								img.width = int.Parse(value);
+								img.width = float.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
 								img.widthPercent = false;
 							}
 						} else if ("style".Equals(att)) {
@@ -258,6 +265,9 @@ public class Parser {
 						}
 					}
 					
+					if (value == null) {
+						foundAllAtts = true;
+					}
 					if (att != null && value != null) {
 						if ("left".Equals(att)) {
 							doc.leftBackground = value;
@@ -300,6 +310,9 @@ public class Parser {
 						}
 					}
 					
+					if (value == null) {
+						foundAllAtts = true;
+					}
 					if (att != null && value != null) {
 						if ("name".Equals(att)) {
 							pagelet.name = value;
@@ -309,12 +322,12 @@ public class Parser {
 							if (value[value.Length - 1] == '%') {
 								// percent
 								value = value.Substring(0, value.Length - 1);
-								int width = int.Parse(value);
+								float width = float.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
 								pagelet.width = width;
 								pagelet.widthPercent = true;
 							} else {
 								// fixed amount
-								pagelet.width = int.Parse(value);
+								pagelet.width = float.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
 								pagelet.widthPercent = false;
 							}
 						} else if ("style".Equals(att)) {
@@ -408,6 +421,10 @@ public class Parser {
 					currentWordType = PARSEABLE_TYPE_WORD;
 				}
 			}
+		}
+		
+		if (currentWordType == PARSEABLE_TYPE_WORD) {
+			words.Add(word.ToString());
 		}
 		
 		return words;

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Threading;
 using Xunit;
 
 public class ParserTests
@@ -42,5 +44,25 @@ public class ParserTests
 		PageletElement link = (PageletElement)elements[4];
 		Assert.Equal("ChangeDocumentPagelet", link.classname);
 		Assert.Equal(10, elements.Count);
+	}
+
+	// Parsed on a thread of its own, so that markup the parser cannot finish fails here instead of stalling the run.
+	static List<Element> Parse(string content)
+	{
+		BrowserDocument document = null;
+		Thread parser = new Thread(() => document = Parser.ParseElements(content, ""));
+		parser.IsBackground = true;
+		parser.Start();
+		Assert.True(parser.Join(TimeSpan.FromSeconds(5)), "does not end: " + content);
+		return document.elementList;
+	}
+
+	[Fact]
+	public void EmptyDocumentsValuelessAttributesAndFractionalWidthsParse()
+	{
+		Assert.Empty(Parse(""));
+		Assert.Equal("map", ((Image)Parse("<img src=map style></img>")[0]).src);
+		Assert.Equal(12.5f, ((Image)Parse("<img src=map width=12.5%></img>")[0]).width);
+		Assert.Equal(33.3f, ((PageletElement)Parse("<pagelet name=a classname=ShowAchievementPagelet width=33.3%></pagelet>")[0]).width);
 	}
 }

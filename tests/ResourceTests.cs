@@ -98,8 +98,8 @@ public class ResourceTests
 		files.AddRange(Directory.GetFiles(Path.Combine(RESOURCES, "dialogs"), "*.txt"));
 		Assert.True(files.Count > 700);
 
-		// The parser spins for ever on an empty document or a valueless attribute, so the files are
-		// parsed on a thread of their own, and the one it is stuck on is named.
+		// The files are parsed on a thread of their own, so that one the parser cannot finish is
+		// named instead of stalling the run.
 		List<BrowserDocument> documents = new List<BrowserDocument>();
 		Thread parser = new Thread(() => files.ForEach(file => documents.Add(Parser.ParseElements(File.ReadAllText(file), ""))));
 		parser.IsBackground = true;
