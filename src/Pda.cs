@@ -32,6 +32,9 @@ public class Pda : SizedFContainer, FSingleTouchableInterface
 	// A GoTween to maintain a reference to during the moving-down tween so that we can kill that tween in case the user toggles in the middle
 	protected GoTween switchOffDisappearTween;
 	
+	// The fade currently running on the modal background button, kept so it can be stopped when the user toggles in the middle
+	private GoTween modalBackgroundButtonTween;
+	
 	// This is a full-screen button that goes behind absolutely everything on the PDA layer, used to catch
 	// touches behind and outside of the "modal" PDA UI when it's on the ground, to maintain PDA modality
 	protected Button _modalBackgroundButton;
@@ -465,6 +468,11 @@ public class Pda : SizedFContainer, FSingleTouchableInterface
 			switchOffDisappearTween.destroy();
 		}
 		
+		if (modalBackgroundButtonTween != null)
+		{
+			modalBackgroundButtonTween.destroy();
+		}
+		
 		// Do a tween to the exact values we need
 		float tweenSeconds = 0.5f;
 		// pageDelaySeconds is used as both the delay and the duration of the fade-in, so the fade
@@ -486,7 +494,7 @@ public class Pda : SizedFContainer, FSingleTouchableInterface
 			GoTweenConfig modalBackgroundButtonAlphaConfig = new GoTweenConfig();
 			modalBackgroundButtonAlphaConfig.floatProp("alpha", 0.5f, false);
 			modalBackgroundButtonAlphaConfig.setEaseType(GoEaseType.QuadIn);
-			Go.to(_modalBackgroundButton, tweenSeconds, modalBackgroundButtonAlphaConfig);
+			modalBackgroundButtonTween = Go.to(_modalBackgroundButton, tweenSeconds, modalBackgroundButtonAlphaConfig);
 		}
 		else
 		{
@@ -503,7 +511,7 @@ public class Pda : SizedFContainer, FSingleTouchableInterface
 			modalBackgroundButtonAlphaConfig.floatProp("alpha", 0.0f, false);
 			modalBackgroundButtonAlphaConfig.setEaseType(GoEaseType.QuadIn);
 			modalBackgroundButtonAlphaConfig.onComplete(HideModalButtonComplete); // once the tween finishes, call this function
-			Go.to(_modalBackgroundButton, tweenSeconds, modalBackgroundButtonAlphaConfig);
+			modalBackgroundButtonTween = Go.to(_modalBackgroundButton, tweenSeconds, modalBackgroundButtonAlphaConfig);
 		}
 		
 		// Do a lovely pop-up/pop-down animation for components

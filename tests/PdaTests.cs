@@ -74,6 +74,13 @@ public class PdaTests
 			TapSprite(game, "button_power");
 			Assert.True(pda.IsOn());
 			Assert.True(Shows("Home"));
+
+			// Closed and reopened within its half-second fade, it still screens off the page.
+			game.TapSprite("button_power");
+			game.Run("wait 0.1");
+			TapSprite(game, "button_power");
+			Assert.True(pda.IsOn());
+			Assert.Contains("dialog_layer_background", game.Screen());
 		}
 	}
 
