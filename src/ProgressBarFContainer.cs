@@ -214,7 +214,7 @@ using UnityEngine;
 			SetProportion(0.0f);
 		}
 
-        public virtual void SetBackground(string backgroundElementName)
+        public override void SetBackground(string backgroundElementName)
         {
             _backgroundSprite = new FSprite(backgroundElementName);
             AddChildAtIndex(_backgroundSprite, 0);
