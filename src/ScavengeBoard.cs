@@ -37,6 +37,7 @@ public class ScavengeBoard : FContainer, FSingleTouchableInterface {
 	// Tween configs
 	protected GoTweenConfig removePieceTweenConfig;
 	protected Dictionary<int, ScavengeBoardPiece> tweenedPiecesToRemoveDictionary;
+	protected int nextRemoveTweenId = 0;
 	
 	protected List<string> soundPlayList;
 	
@@ -383,7 +384,7 @@ public class ScavengeBoard : FContainer, FSingleTouchableInterface {
 		for (int i = 0; i < size; ++i) {
 			for (int j = 0; j < size; ++j) {
 				GoTween removeTween = Go.to(pieces[i,j], 0.75f, removePieceTweenConfig);
-				removeTween.id = i * 1000 + j;
+				removeTween.id = nextRemoveTweenId++;
 				removeTween.autoRemoveOnComplete = true;
 				tweenedPiecesToRemoveDictionary[removeTween.id] = pieces[i,j];
 				pieceLayer.AddChildAtIndex(pieces[i,j], 0);
@@ -551,7 +552,7 @@ public class ScavengeBoard : FContainer, FSingleTouchableInterface {
 			if (matched[i,j]) {
 				if (withEffects) {
 					GoTween removeTween = Go.to(pieces[i,j], 0.75f, removePieceTweenConfig);
-					removeTween.id = i * 1000 + j;
+					removeTween.id = nextRemoveTweenId++;
 					removeTween.autoRemoveOnComplete = true;
 					tweenedPiecesToRemoveDictionary[removeTween.id] = pieces[i,j];
 					pieceLayer.AddChildAtIndex(pieces[i,j], 0);
