@@ -72,7 +72,7 @@ public class SliderPagelet : FContainerPagelet, FSingleTouchableInterface {
 			_proportion = 1;
 		}
 		
-		_progressBar.SetProportion(proportion);
+		_progressBar.SetProportion(_proportion);
 	}
 
 	protected virtual void CreateAndAddChildren() {
