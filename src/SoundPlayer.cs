@@ -302,6 +302,10 @@ public class SoundPlayer
 		
 		source.Stop();
 		
+		if(_loopedAudioSourceFadeTweenList[index] != null) {
+		    _loopedAudioSourceFadeTweenList[index].destroy();
+		}
+		
 		_loopedAudioSourceIdList.RemoveAt(index);
 		_loopedAudioSourceList.RemoveAt(index);
 		_loopedAudioSourceVolumeList.RemoveAt(index);
