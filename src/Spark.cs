@@ -39,7 +39,7 @@ public class Spark : FutileParticle
 		ageFraction *= 2.0f;
 		ageFraction = 1.0f - ageFraction;
 		headSprite.scale = baseScaleX * ageFraction * 2.0f;
-		tailSprite.scale = baseScaleX * ageFraction;
+		tailSprite.scaleY = baseScaleY * ageFraction;
 	}
 	
 	public virtual void Show(FContainer parent)
@@ -62,6 +62,7 @@ public class Spark : FutileParticle
 	public void SetScale(float scale)
 	{
 		baseScaleX = scale;
+		baseScaleY = scale;
 	}
 	
 	public void SetScale(float scaleX, float scaleY)
