@@ -163,7 +163,7 @@ public class EighthContinentDoublePageBrowser : TurningDoublePageBrowser
 	{
 		if(!turningPageInProgress && (_currentPageIndex < _pageContainerList.Count - 3))
 		{
-			if(Preferences.GetPageTurnAnimation() != 2) // NONE
+			if(Preferences.GetPageTurnAnimation() != Preferences.PAGE_TURN_ANIMATION_NONE)
 			{
 				turningPageInProgress = true;
 								
@@ -198,7 +198,7 @@ public class EighthContinentDoublePageBrowser : TurningDoublePageBrowser
 	
 	protected void AfterOptionSelectedNextPage()
 	{
-		if(Preferences.GetPageTurnAnimation() != 2) // NONE
+		if(Preferences.GetPageTurnAnimation() != Preferences.PAGE_TURN_ANIMATION_NONE)
 		{
 			turningPageInProgress = true;
 
@@ -242,7 +242,7 @@ public class EighthContinentDoublePageBrowser : TurningDoublePageBrowser
 	{
 		if(!turningPageInProgress && (_currentPageIndex > 1))
 		{
-			if(Preferences.GetPageTurnAnimation() != 2) // NONE
+			if(Preferences.GetPageTurnAnimation() != Preferences.PAGE_TURN_ANIMATION_NONE)
 			{
 				turningPageInProgress = true;
 				
@@ -693,11 +693,11 @@ public class EighthContinentDoublePageBrowser : TurningDoublePageBrowser
 	
 	protected override float GetPageTurnTweenTime()
 	{
-		if(Preferences.GetPageTurnAnimation() == 0) // NORMAL
+		if(Preferences.GetPageTurnAnimation() == Preferences.PAGE_TURN_ANIMATION_FAST)
 		{
 			return 0.25f;
 		}
-		else if(Preferences.GetPageTurnAnimation() == 1) // SLOW
+		else if(Preferences.GetPageTurnAnimation() == Preferences.PAGE_TURN_ANIMATION_SLOW)
 		{
 			return 0.5f;
 		}

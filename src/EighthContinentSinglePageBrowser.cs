@@ -137,7 +137,7 @@ public class EighthContinentSinglePageBrowser : TurningSinglePageBrowser
 			{
 				DisplayPage(_currentPageIndex + 1);
 
-				if(Preferences.GetPageTurnAnimation() != 2)
+				if(Preferences.GetPageTurnAnimation() != Preferences.PAGE_TURN_ANIMATION_NONE)
 				{
 					_turningPageLayer.x = 0f;
 					_turningPageLayer.scaleX = 1f;
@@ -170,7 +170,7 @@ public class EighthContinentSinglePageBrowser : TurningSinglePageBrowser
 
 	protected void AfterOptionSelectedNextPage()
 	{
-		if(Preferences.GetPageTurnAnimation() != 2)
+		if(Preferences.GetPageTurnAnimation() != Preferences.PAGE_TURN_ANIMATION_NONE)
 		{
 			HidePageIndicators();
 
@@ -216,7 +216,7 @@ public class EighthContinentSinglePageBrowser : TurningSinglePageBrowser
 		{
 			if(_currentPageIndex > 0)
 			{
-				if(Preferences.GetPageTurnAnimation() != 2)
+				if(Preferences.GetPageTurnAnimation() != Preferences.PAGE_TURN_ANIMATION_NONE)
 				{
 					_turningPageLayer.x = -_width * 0.5f;
 					_turningPageLayer.scaleX = 0f;
@@ -557,11 +557,11 @@ public class EighthContinentSinglePageBrowser : TurningSinglePageBrowser
 
 	protected override float GetPageTurnTweenTime()
 	{
-		if(Preferences.GetPageTurnAnimation() == 0)
+		if(Preferences.GetPageTurnAnimation() == Preferences.PAGE_TURN_ANIMATION_FAST)
 		{
 			return 0.4f;
 		}
-		else if(Preferences.GetPageTurnAnimation() == 1)
+		else if(Preferences.GetPageTurnAnimation() == Preferences.PAGE_TURN_ANIMATION_SLOW)
 		{
 			return 0.8f;
 		}
