@@ -18,18 +18,18 @@ public class DialogSinglePageBrowser : SinglePageBrowser
 		_quarterWidth = width * 0.25f;
 		_rect = new UnityEngine.Rect(-_halfWidth, -_halfHeight, _width, _height);
 		
-		float minimumDimension = width;
+		float marginFractionBaseLength = width;
 		if(height > width)
 		{
-			minimumDimension = 2f*width;
+			marginFractionBaseLength = 2f*width;
 		}
 		
-		_defaultLeftMargin = minimumDimension * leftMarginFraction;
-		_defaultTopMargin = minimumDimension * topMarginFraction;
-		_defaultRightMargin = width - minimumDimension * rightMarginFraction;
-		_defaultBottomMargin = height - minimumDimension * bottomMarginFraction;
+		_defaultLeftMargin = marginFractionBaseLength * leftMarginFraction;
+		_defaultTopMargin = marginFractionBaseLength * topMarginFraction;
+		_defaultRightMargin = width - marginFractionBaseLength * rightMarginFraction;
+		_defaultBottomMargin = height - marginFractionBaseLength * bottomMarginFraction;
 		_defaultImagePadding = width * 0.005f;
-		_pageIndicatorAreaHeight = minimumDimension * bottomMarginFraction;
+		_pageIndicatorAreaHeight = marginFractionBaseLength * bottomMarginFraction;
 	}
 	
 	public override void CalculateLineBreakSize()
