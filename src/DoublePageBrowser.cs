@@ -941,10 +941,10 @@ public class DoublePageBrowser : FContainerBrowser
 
 	protected override void SwitchPageIndicatorButton(int index)
 	{
-		Button curButton = (Button)_pageIndicatorButtonList[index];
-		bool isCurrentButton = (index == (int)(this._currentPageIndex / 2));
-		int totalButtonCount = (int)(_pageContainerList.Count / 2);
-		bool isCentreButton = ((int)(totalButtonCount % 2) != 0 && index == (int)(totalButtonCount / 2));
+		Button curButton = _pageIndicatorButtonList[index];
+		bool isCurrentButton = (index == this._currentPageIndex / 2);
+		int totalButtonCount = _pageContainerList.Count / 2;
+		bool isCentreButton = (totalButtonCount % 2 != 0 && index == totalButtonCount / 2);
 
 		if(isCurrentButton)
 		{
