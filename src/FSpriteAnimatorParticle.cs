@@ -5,7 +5,6 @@
 public class FSpriteAnimatorParticle : FSpriteParticle
 {
 	protected FSpriteAnimator _animator;
-	private float _animationElapsed;
 	
 	public FSpriteAnimatorParticle(FSpriteAnimator animator) : base (animator.GetCurrentFrame())
 	{
@@ -18,7 +17,6 @@ public class FSpriteAnimatorParticle : FSpriteParticle
 		base.Start();
 		
 		_animator.Rewind();
-		_animationElapsed = 0;
 	}
 	
 	override public void Update(float seconds)
@@ -27,9 +25,7 @@ public class FSpriteAnimatorParticle : FSpriteParticle
 		
 		// Stretches the animation over maxAge: with maxAge 2 and a 1-second animation, each real
 		// second advances it by 0.5.
-		float animationSeconds = seconds / (maxAge / _animator.animation.totalDuration);
-		_animationElapsed += animationSeconds;
-		_animator.Update(animationSeconds);
+		_animator.Update(seconds / (maxAge / _animator.animation.totalDuration));
 	}
 
 	public FSpriteAnimator animator
@@ -44,7 +40,7 @@ public class FSpriteAnimatorParticle : FSpriteParticle
 		}
 		
 		if(_animator.maxLoops > 1) {
-			return _animationElapsed / (_animator.animation.totalDuration * _animator.maxLoops);
+			return age / (maxAge * _animator.maxLoops);
 		}
 		
 		return _animator.currentTime / _animator.animation.totalDuration;
